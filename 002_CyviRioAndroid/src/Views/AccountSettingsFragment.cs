@@ -1,0 +1,19 @@
+using Android.Runtime;
+using CyviRio.Core;
+using CyviRio.Core.ViewModels;
+using MvvmCross.Droid.Shared.Attributes;
+
+namespace CyviRio.Android.Views
+{
+    /// <summary>
+    /// Hosted in the content_frame of the settings screen.
+    /// </summary>
+    [MvxFragment(typeof(MainSettingsViewModel), Core.R.Id.content_frame, true)]
+    [Register("AccountSettingsFragment")]
+    public class AccountSettingsFragment : BaseFragment<AccountSettingsViewModel>
+    {
+        #region BaseFragment Overrides
+        protected override int FragmentLayoutId => 2130968603;
+        #endregion
+    }
+}

@@ -1,0 +1,22 @@
+using Android.Runtime;
+using CyviRio.Core;
+using CyviRio.Core.ViewModels.Main;
+using CyviRio.Core.ViewModels.Facebook;
+using MvvmCross.Droid.Shared.Attributes;
+
+namespace CyviRio.Android.Views
+{
+    /// <summary>
+    /// Hosted in the main screen's content_frame.
+    /// </summary>
+    [MvxFragment(typeof(MainScreenViewModel), Core.R.Id.content_frame, true)]
+    [Register("FacebookGalleryFragment")]
+    public class FacebookGalleryFragment : BaseFragment<FacebookPhotoGalleryViewModel>
+    {
+        #region BaseFragment overrides
+
+        protected override int FragmentLayoutId => Core.R.Layout.fragment_facebook_gallery;
+
+        #endregion
+    }
+}

@@ -1,0 +1,19 @@
+using Android.Runtime;
+using CyviRio.Core;
+using CyviRio.Core.ViewModels;
+using MvvmCross.Droid.Shared.Attributes;
+
+namespace CyviRio.Android.Views
+{
+    /// <summary>
+    /// Hosted in the content_frame of the settings screen.
+    /// </summary>
+    [MvxFragment(typeof(MainSettingsViewModel), Core.R.Id.content_frame, true)]
+    [Register("SettingsFragment")]
+    public class SettingsFragment : BaseFragment<SettingsViewModel>
+    {
+        #region BaseFragment Overrides
+        protected override int FragmentLayoutId => Core.R.Layout.fragment_settings;
+        #endregion
+    }
+}

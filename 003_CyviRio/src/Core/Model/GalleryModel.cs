@@ -1,0 +1,28 @@
+// ReSharper disable once CheckNamespace
+namespace CyviRio.Core.Model
+{
+    public class GalleryModel
+    {
+        public string[] PhotoUrls { get; set; }
+        public int selectedPhotoPosition = 0;
+
+        /// <summary>
+        /// Values up to PhotoUrls.Length are accepted, which is one past the last index; larger
+        /// values are silently ignored and PhotoUrls must be set before assigning.
+        /// </summary>
+        public int SelectedPhotoPosition
+        {
+            get
+            {
+                return selectedPhotoPosition;
+            }
+            set
+            {
+                if (value <= PhotoUrls.Length)
+                {
+                    selectedPhotoPosition = value;
+                }
+            }
+        }
+    }
+}

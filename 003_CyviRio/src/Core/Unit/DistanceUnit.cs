@@ -1,0 +1,39 @@
+namespace CyviRio.Core.Unit
+{
+    public enum DistanceUnit
+    {
+        km,
+        mile
+    }
+
+    public static class DistanceUnitExtension
+    {
+        public static string AsLabel(this DistanceUnit unit)
+        {
+            switch (unit)
+            {
+                case DistanceUnit.km: return "km";
+                case DistanceUnit.mile: return "mile";
+                // Values outside the enum get a null label.
+                default: return null;
+            }
+        }
+    }
+
+    public class DistanceUnitConverter
+    {
+        private static double oneMileInKm = 1.609344;
+
+        public static int MilesToKm(int mile)
+        {
+            // Result is truncated, not rounded: 10 miles gives 16 km.
+            return (int) (mile*oneMileInKm);
+        }
+
+        public static int KmToMiles(int km)
+        {
+            // 10 km gives 6 miles after truncation, so a round trip can lose a unit.
+            return (int) (km/oneMileInKm);
+        }
+    }
+}

@@ -1,0 +1,40 @@
+namespace CyviRio.Core.Unit
+{
+    public enum WeightUnit
+    {
+        kg,
+        lbs
+    }
+
+    public static class WeightUnitExtension
+    {
+        public static string AsLabel(this WeightUnit unit)
+        {
+            switch (unit)
+            {
+                case WeightUnit.kg: return "kg";
+                case WeightUnit.lbs: return "lbs";
+                default: return null;
+            }
+        }
+    }
+
+    public class WeighUnitConverter
+    {
+        private static double oneLbsInKg = 0.45359237;
+
+        public static int LbsToKg(int lbs)
+        {
+            // Truncated: 150 lbs gives 68 kg.
+            return (int) (lbs*oneLbsInKg);
+        }
+
+        public static int KgToLbs(int kg)
+        {
+            // 68 kg gives 149 lbs, so a round trip can lose a unit.
+            return (int) (kg/oneLbsInKg);
+        }
+    }
+
+
+}

@@ -1,0 +1,12 @@
+namespace CyviRio.Core.ViewModels.Preference
+{
+    using MvvmCross.Core.ViewModels;
+
+    /// <summary>
+    /// Has no members of its own.
+    /// </summary>
+    public class DateLocationHeaderViewModel : MvxViewModel
+    {
+        
+    }
+}
