@@ -36,7 +36,7 @@ namespace CyviRio.Core
         {
             // The map is built once here; a method missing from the interface would fail lookup
             // with KeyNotFoundException at call time.
-            methodImpls = requestBuilder.InterfaceHttpMethods.ToDictionary(k => k, v => (System.Func<System.Net.Http.HttpClient, object[], object>) requestBuilder.BuildRestResultFuncForMethod(v));
+            methodImpls = typeof(CyviRio.Core.FacebookEndpoint).GetMethods().Select(m => m.Name).ToDictionary(k => k, v => (System.Func<System.Net.Http.HttpClient, object[], object>) requestBuilder.BuildRestResultFuncForMethod(v));
             Client = client;
         }
 

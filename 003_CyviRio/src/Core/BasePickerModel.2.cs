@@ -12,7 +12,9 @@ namespace CyviRio.Core
         LargeBottomButton = 0x2,
         ButtonRed = 0x4,
 
-        FormatInches = 0x8
+        FormatInches = 0x8,
+        Grow = 0x10,
+        Linebreak = 0x20
     }
 
 

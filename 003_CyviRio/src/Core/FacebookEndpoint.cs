@@ -1,3 +1,4 @@
+using System;
 using System.Net.Http;
 using System.Threading.Tasks;
 using CyviRio.Core.Facebook;
@@ -6,33 +7,31 @@ using Refit;
 namespace CyviRio.Core
 {
     /// <summary>
-    /// Refit interface; each Get route fills {token} and {id} from the same-named parameters.
+    /// Refit interface for the Facebook Graph API; each Get route fills {token} and {id} from the
+    /// same-named parameters. The access token travels in the query string of every call.
     /// </summary>
     public interface FacebookEndpoint
     {
 
 #region Album endpoint
-//https://developers.facebook.com/docs/graph-api/reference/v2.7/album
-		[Get("/v2.7/me/albums?fields=id,cover_photo,name&access_token={token}")]
-		Task<FacebookAlbums> GetAlbums(string token);
+        [Get ("/me?access_token={token}&fields=albums")]
+        Task<FacebookAlbums> GetAlbums(String token);
 
-		/// <summary>
-		/// The id argument does not appear in this route.
-		/// </summary>
-		[Get("/v2.7/me/photos/uploaded?fields=id&access_token={token}")]
-		Task<FacebookPhotosGraph> GetAlbumPhotos(string token, string id);
+        /// <summary>
+        /// The id is an album id, taken from the albums response.
+        /// </summary>
+        [Get("/{id}/photos?access_token={token}")]
+        Task<FacebookPhotosGraph> GetAlbumPhotos(String token, String id);
 #endregion  
 
 #region Photo
-//https://developers.facebook.com/docs/graph-api/reference/v2.7/photo
-		[Get("/v2.7/{id}?fields=picture&access_token={token}")]
-		Task<FacebookPhotoGraph> GetPhoto(string token, string id);
+        [Get("/{id}?access_token={token}&fields=images")]
+        Task<FacebookPhotoGraph> GetPhoto(String token, String id);
 #endregion
 
 #region Users  
-//https://developers.facebook.com/docs/graph-api/reference/v2.7/user/photos
-		[Get("/v2.7/me/photos?fields=id&access_token={token}&limit=500")]
-		Task<FacebookPhotosGraph> GetuserPhotos(string token);
+        [Get("/me/photos?access_token={token}")]
+        Task<FacebookPhotosGraph> GetuserPhotos(String token);
 #endregion
 
 

@@ -20,7 +20,7 @@ namespace CyviRio.Core
         {
             switch(type)
             {
-                case TripleOptionRadioPickerType.NotSomeVery:
+                case TripleOptionRadioPickerType.Importance:
                     NegativeLabel = "NotImportant";
                     NeutralLabel = "SomehowImportant";
                     PositiveLabel = "VeryImportant";

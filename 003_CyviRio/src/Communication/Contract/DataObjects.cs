@@ -8,7 +8,7 @@ namespace CyviRio.Communication.Contract
     /// Container for the request and response shapes exchanged with the back end. The nested types
     /// are serialized by property name, so renaming a property changes the wire format.
     /// </summary>
-    public class DataObjects
+    namespace DataObjects
     {
         public class UserPhoto
         {

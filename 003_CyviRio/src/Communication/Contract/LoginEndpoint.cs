@@ -10,7 +10,11 @@ namespace CyviRio.Communication.Contract
     /// </summary>
     public interface LoginEndpoint
     {
-        [Post("/api/login/facebook")]
-        Task<LoginResponse> LoginFacebook(LoginFacebookRequest request);
+        /// <summary>
+        /// Sends the Facebook login request to the server's login path and returns the server's
+        /// response.
+        /// </summary>
+        [Post("/.auth/login/facebook")]
+        Task<LoginResponse> LoginFacebook([Body(BodySerializationMethod.Json)] LoginFacebookRequest request);
     }
 }

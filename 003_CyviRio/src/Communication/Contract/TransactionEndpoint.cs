@@ -13,14 +13,11 @@ namespace CyviRio.Communication.Contract
     /// </summary>
     public interface TransactionEndpoint
     {
-       
+		[Get ("/api/transaction/token")] 
+		Task<TransactionTokenResponse> GetToken ();
 
-
-        [Get("/api/v1/transaction/clientToken")]
-        Task<TransactionTokenResponse> GetToken();
-
-        [Post("/api/v1/transaction/purchase")]
-        Task<PurchaseResponse> Purchase(PurchaseRequest request);
+		[Post ("/api/transaction/purchase")] 
+		Task<PurchaseResponse> Purchase ([Body] PurchaseRequest request);
     }
 
 }

@@ -11,7 +11,7 @@ namespace CyviRio.Communication.Contract
     /// </summary>
     public interface UserEndpoint
     {
-        [Post("/api/v1/user/push")]
-        Task RegisterPush(RegisterPushRequest request);
+		[Post ("/api/registerpush/")]
+		Task RegisterPush([Body] RegisterPushRequest request);
     }
 }

@@ -9,7 +9,6 @@ using CyviRio.Core.Messages;
 using MvvmCross.Platform;
 using MvvmCross.Plugins.Messenger;
 using Refit;
-using Wellalix.Server.API.DataObjects;
 
 namespace CyviRio.Communication.Service
 {

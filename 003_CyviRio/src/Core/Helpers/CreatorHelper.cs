@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CyviRio.Communication.ManagerWrapper;
 using CyviRio.Core.Comunication.Infractructure;
 using CyviRio.Core.Service;
 using CyviRio.Core.ViewModels;

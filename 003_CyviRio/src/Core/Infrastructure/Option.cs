@@ -4,7 +4,8 @@ using System;
 namespace CyviRio.Core.Infrastructure
 {
     /// <summary>
-    /// A popup choice pairing display text with the action to run when picked.
+    /// One entry in an action sheet: a popup choice pairing display text with the action to run
+    /// when picked.
     /// </summary>
     public class Option
     {

@@ -11,7 +11,7 @@ namespace CyviRio.Core.Messages
         public string Token;
         public bool Silent;
 
-        public ChoosePaymentMethodMessage(object sender, string token, bool silent) : base(sender)
+        public ChoosePaymentMethodMessage(object sender, string token, bool silent = false) : base(sender)
         {
             Token = token;
             Silent = silent;

@@ -92,10 +92,10 @@ namespace CyviRio.Core.Service
                 {
                     Model = new IntPickerModel
                     {
-                        Max = unitProvider.GetWeightUnit() == WeightUnit.kgs ? MaxWeightInKg : MaxWeightInKg.KgToLbs(),
-                        Min = unitProvider.GetWeightUnit() == WeightUnit.kgs ? MinWeightInKg : MinWeightInKg.KgToLbs(),
+                        Max = unitProvider.GetWeightUnit() == WeightUnit.kg ? MaxWeightInKg : MaxWeightInKg.KgToLbs(),
+                        Min = unitProvider.GetWeightUnit() == WeightUnit.kg ? MinWeightInKg : MinWeightInKg.KgToLbs(),
                         Title = "Weight",
-                        Value = unitProvider.GetWeightUnit() == WeightUnit.kgs ? DefaultWeightInKg : DefaultWeightInKg.KgToLbs(),
+                        Value = unitProvider.GetWeightUnit() == WeightUnit.kg ? DefaultWeightInKg : DefaultWeightInKg.KgToLbs(),
                         Unit = unitProvider.GetWeightUnit().AsLabel()
                     },
                     OnContinue = model =>
@@ -104,7 +104,7 @@ namespace CyviRio.Core.Service
                         // kilograms, so imperial values are converted back before saving; rounding
                         // in the two conversions can shift the stored weight slightly from what
                         // was shown.
-                        SaveWeight(unitProvider.GetWeightUnit() == WeightUnit.kgs ? (model as IntPickerModel).Value : (model as IntPickerModel).Value.LbsToKg());
+                        SaveWeight(unitProvider.GetWeightUnit() == WeightUnit.kg ? (model as IntPickerModel).Value : (model as IntPickerModel).Value.LbsToKg());
                     }
                 });
 
@@ -463,10 +463,10 @@ namespace CyviRio.Core.Service
         {
             var model = new IntPickerModel
             {
-                Max = unitProvider.GetWeightUnit() == WeightUnit.kgs ? MaxWeightInKg : MaxWeightInKg.KgToLbs(),
-                Min = unitProvider.GetWeightUnit() == WeightUnit.kgs ? MinWeightInKg : MinWeightInKg.KgToLbs(),
+                Max = unitProvider.GetWeightUnit() == WeightUnit.kg ? MaxWeightInKg : MaxWeightInKg.KgToLbs(),
+                Min = unitProvider.GetWeightUnit() == WeightUnit.kg ? MinWeightInKg : MinWeightInKg.KgToLbs(),
                 Title = "Weight",
-                Value = unitProvider.GetWeightUnit() == WeightUnit.kgs ?
+                Value = unitProvider.GetWeightUnit() == WeightUnit.kg ?
                     Convert.ToInt32(UserProfile.Weight) :
                     Convert.ToInt32(UserProfile.Weight).KgToLbs(),
                 Unit = unitProvider.GetWeightUnit().AsLabel()
@@ -476,7 +476,7 @@ namespace CyviRio.Core.Service
                 Model = model,
                 OnChange = changed =>
                 {
-                    SaveWeight(unitProvider.GetWeightUnit() == WeightUnit.kgs ? changed.Value : changed.Value.LbsToKg());
+                    SaveWeight(unitProvider.GetWeightUnit() == WeightUnit.kg ? changed.Value : changed.Value.LbsToKg());
                 },
                 Readonly = !editable
             };
@@ -569,9 +569,9 @@ namespace CyviRio.Core.Service
         private void OnDataChanged()
         {
             // The NotInitialized flag is cleared on the first change, unless religion importance
-            // is set to VeryImportant at that moment.
+            // is set to Strong at that moment.
             if (UserProfile.NotInitialized &&
-                UserProfile.ReligionImportance != ReligionImportance.VeryImportant)
+                UserProfile.ReligionImportance != ReligionImportance.Strong)
             {
                 UserProfile.NotInitialized = false;
             }

@@ -1,11 +1,5 @@
 namespace CyviRio.Core.Unit
 {
-    public enum DistanceUnit
-    {
-        km,
-        mile
-    }
-
     public static class DistanceUnitExtension
     {
         public static string AsLabel(this DistanceUnit unit)
@@ -20,17 +14,17 @@ namespace CyviRio.Core.Unit
         }
     }
 
-    public class DistanceUnitConverter
+    public static class DistanceUnitConverter
     {
         private static double oneMileInKm = 1.609344;
 
-        public static int MilesToKm(int mile)
+        public static int MilesToKm(this int mile)
         {
             // Result is truncated, not rounded: 10 miles gives 16 km.
             return (int) (mile*oneMileInKm);
         }
 
-        public static int KmToMiles(int km)
+        public static int KmToMiles(this int km)
         {
             // 10 km gives 6 miles after truncation, so a round trip can lose a unit.
             return (int) (km/oneMileInKm);

@@ -1,11 +1,5 @@
 namespace CyviRio.Core.Unit
 {
-    public enum HeightUnit
-    {
-        cm,
-        inch
-    }
-
     public static class HeightUnitExtension
     {
         public static string AsLabel(this HeightUnit unit)
@@ -20,17 +14,17 @@ namespace CyviRio.Core.Unit
         }
     }
 
-    public class HeightUnitConverter
+    public static class HeightUnitConverter
     {
         private static double oneInchInCm = 2.54;
 
-        public static int InchToCm(int inch)
+        public static int InchToCm(this int inch)
         {
             // Truncated toward zero: 70 inches gives 177 cm.
             return (int) (inch*oneInchInCm);
         }
 
-        public static int CmToInch(int cm)
+        public static int CmToInch(this int cm)
         {
             // 180 cm gives 70 inches.
             return (int) (cm/oneInchInCm);

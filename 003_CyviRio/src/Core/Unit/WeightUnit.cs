@@ -1,11 +1,5 @@
 namespace CyviRio.Core.Unit
 {
-    public enum WeightUnit
-    {
-        kg,
-        lbs
-    }
-
     public static class WeightUnitExtension
     {
         public static string AsLabel(this WeightUnit unit)
@@ -19,17 +13,17 @@ namespace CyviRio.Core.Unit
         }
     }
 
-    public class WeighUnitConverter
+    public static class WeighUnitConverter
     {
         private static double oneLbsInKg = 0.45359237;
 
-        public static int LbsToKg(int lbs)
+        public static int LbsToKg(this int lbs)
         {
             // Truncated: 150 lbs gives 68 kg.
             return (int) (lbs*oneLbsInKg);
         }
 
-        public static int KgToLbs(int kg)
+        public static int KgToLbs(this int kg)
         {
             // 68 kg gives 149 lbs, so a round trip can lose a unit.
             return (int) (kg/oneLbsInKg);

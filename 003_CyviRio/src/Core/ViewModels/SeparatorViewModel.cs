@@ -1,4 +1,3 @@
-using CyviRio.Communication.Contract.DataObjects.Places;
 using CyviRio.Core.ViewModels.Place;
 
 namespace CyviRio.Core.ViewModels

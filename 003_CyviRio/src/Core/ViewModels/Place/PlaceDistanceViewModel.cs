@@ -35,11 +35,11 @@ namespace CyviRio.Core.ViewModels.Place
         {
             get
             { 
-                return unitProvider.GetDistanceUnit() == DistanceUnit.Km ? _distanceInKm : _distanceInKm.KmToMiles();
+                return unitProvider.GetDistanceUnit() == DistanceUnit.km ? _distanceInKm : _distanceInKm.KmToMiles();
             }
             set
             {
-                if (unitProvider.GetDistanceUnit() == DistanceUnit.Km)
+                if (unitProvider.GetDistanceUnit() == DistanceUnit.km)
                 {
                     _distanceInKm = value;
                 }
@@ -59,7 +59,7 @@ namespace CyviRio.Core.ViewModels.Place
         {
             get
             {
-                return unitProvider.GetDistanceUnit() == DistanceUnit.Km ? maxDistanceInKm : maxDistanceInKm.KmToMiles();
+                return unitProvider.GetDistanceUnit() == DistanceUnit.km ? maxDistanceInKm : maxDistanceInKm.KmToMiles();
             }
         }
 

@@ -1,7 +1,6 @@
 using MvvmCross.Core.ViewModels;
 
 using CyviRio.Communication.Contract.Wellalix.Server.API.DataObjects;
-using CyviRio.Core.ViewModels.Datte.Meeting.Place;
 
 namespace CyviRio.Core.ViewModels.Datte.Place
 {
