@@ -22,7 +22,7 @@ namespace CyviRio.Android
 
 
             // The fallback never applies in practice because the extra was checked just above.
-            navigationRequestProvider.NavigationRequest = (NavigationRequest)intent.GetIntExtra("NAVIGATION_REQUEST_EXTRA", (int)NavigationRequest.HomeFeedListPage);
+            navigationRequestProvider.NavigationRequest = (NavigationRequest)intent.GetIntExtra("NAVIGATION_REQUEST_EXTRA", (int)NavigationRequest.None);
 
             // Removing the extra makes the request one-shot for this intent.
             intent.RemoveExtra("NAVIGATION_REQUEST_EXTRA");

@@ -10,8 +10,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using CyviRio.Android.Helpers;
-using CyviRio.Core.Extensions;
-using CyviRio.Core.Helpers.Extentions;
+using CyviRio.Core;
 using CyviRio.Core.ViewModels.Preference.Picker;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Binding.Droid.BindingContext;
@@ -140,7 +139,7 @@ namespace CyviRio.Android.Controls
             } });
 
 			// The Grow flag picks the frame layout that lets the sheet grow with its content.
-			int frame = ViewModel.Model.PickerOptionFlags.HasFlag(PickerOptionsFlags.Grow) 
+			int frame = ViewModel.Model.PickerOptionFlags.HasFlag(PickerOption.Grow) 
                 ? Resource.Layout.base_picker_grow 
                 : Resource.Layout.base_picker;
 
@@ -159,15 +158,15 @@ namespace CyviRio.Android.Controls
             // that ChangeCommand has already made.
             dialog.SetOnDismissListener(new DismissListener { OnDismissAction = () => { ViewModel.Cancel(); } } );
 
-            // Uncancelable blocks back and outside taps through the dialog flags.
+            // NotCancelable blocks back and outside taps through the dialog flags.
             // MyBottomSheetDialog still dismisses on a touch released outside.
-            if (ViewModel.Model.PickerOptionFlags.HasFlag(PickerOptionsFlags.Uncancelable))
+            if (ViewModel.Model.PickerOptionFlags.HasFlag(PickerOption.NotCancelable))
             {
                 dialog.SetCanceledOnTouchOutside(false);
                 dialog.SetCancelable(false);
             }
 
-            if (ViewModel.Model.PickerOptionFlags.HasFlag(PickerOptionsFlags.Linebreak))
+            if (ViewModel.Model.PickerOptionFlags.HasFlag(PickerOption.Linebreak))
             {
                 view.FindViewById(Resource.Id.line).Background = new ColorDrawable(new Color(ContextCompat.GetColor(Context, Resource.Color.yellowButton)));
             }

@@ -1,6 +1,7 @@
 using Android.App;
 using Android.Widget;
 using CyviRio.Android.Helpers;
+using CyviRio.Core;
 using CyviRio.Core.Unit;
 using CyviRio.Core.ViewModels.Preference.Picker;
 
@@ -16,9 +17,9 @@ namespace CyviRio.Android.Controls
 
             NumberPicker picker = dialog.FindViewById<NumberPicker>(Resource.Id.value);
 
-            // With the Inch flag, raw values are shown as inch text while the stored value stays
-            // the raw integer.
-            if (ViewModel.Model.PickerOptionFlags.HasFlag(PickerOptionsFlags.Inch))
+            // With the FormatInches flag, raw values are shown as inch text while the stored value
+            // stays the raw integer.
+            if (ViewModel.Model.PickerOptionFlags.HasFlag(PickerOption.FormatInches))
             {
                 picker.SetFormatter(new NumberPickerInchFormatter());
             }

@@ -17,18 +17,14 @@ using MvvmCross.Binding.BindingContext;
 using static Android.Views.View;
 using CyviRio.Android.Helpers;
 using SeekBar = Android.Widget.SeekBar;
-using CyviRio.Android.Extensions;
 using static Android.Widget.SeekBar;
 using MvvmCross.Platform;
 using MvvmCross.Droid.Support.Design;
-using CyviRio.Core.Extensions;
 using DialogFragment = Android.Support.V4.App.DialogFragment;
 using Android.Util;
 using CyviRio.Core.ViewModels.Picker;
 using Xamarin.RangeSlider;
-using CyviRio.Android.Constants;
 using CyviRio.Core.Unit;
-using CyviRio.Core.Helpers.Extentions;
 
 namespace CyviRio.Android.Controls
 {

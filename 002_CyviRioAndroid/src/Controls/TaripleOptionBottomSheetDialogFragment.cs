@@ -17,17 +17,13 @@ using MvvmCross.Binding.BindingContext;
 using static Android.Views.View;
 using CyviRio.Android.Helpers;
 using SeekBar = Android.Widget.SeekBar;
-using CyviRio.Android.Extensions;
 using static Android.Widget.SeekBar;
 using MvvmCross.Platform;
 using MvvmCross.Droid.Support.Design;
-using CyviRio.Core.Extensions;
 using MvvmCross.Droid.Support.Fragment;
 using CyviRio.Core.ViewModels.Preference.Picker;
 using Android.Util;
-using CyviRio.Android.Constants;
 using CyviRio.Core.Unit;
-using CyviRio.Core.Helpers.Extentions;
 using CyviRio.Core.ViewModels.Picker;
 using DialogFragment = Android.Support.V4.App.DialogFragment;
 

@@ -18,7 +18,7 @@ namespace CyviRio.Android.Controls
             EditText editText = dialog.FindViewById<EditText>(Resource.Id.value);
 
             // Integer input brings up the numeric keyboard and caps entry at 20 characters.
-            if (ViewModel.InputType == InputType.Integer)
+            if (ViewModel.InputType == InputType.Number)
             {
                 editText.InputType = InputTypes.ClassNumber;
                 editText.SetFilters(new IInputFilter[] { new InputFilterLengthFilter(20) });

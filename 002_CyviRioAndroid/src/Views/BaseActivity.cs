@@ -24,7 +24,7 @@ namespace CyviRio.Android.Views
         {
             get
             {
-                return FindViewById<Toolbar>(Core.R.Id.toolbar);
+                return FindViewById<Toolbar>(Resource.Id.toolbar);
             }
         }
 

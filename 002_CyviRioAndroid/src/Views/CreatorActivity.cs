@@ -20,7 +20,7 @@ namespace CyviRio.Android.Views
         private static int TIME_INTERVAL = 2000; // # milliseconds, desired time passed between two back presses.
         private long mBackPressed;
 
-        protected override int ActivityLayoutId => Core.R.Layout.activity_creator;
+        protected override int ActivityLayoutId => Resource.Layout.activity_creator;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -28,7 +28,7 @@ namespace CyviRio.Android.Views
             Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             if ((int)Build.VERSION.SdkInt >= 21)
             {
-                Window.SetStatusBarColor(new global::Android.Graphics.Color(ContextCompat.GetColor(this, Core.R.Color.main_yellow)));
+                Window.SetStatusBarColor(new global::Android.Graphics.Color(ContextCompat.GetColor(this, Resource.Color.main_yellow)));
             }
         }
 

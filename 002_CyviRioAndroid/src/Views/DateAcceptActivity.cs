@@ -18,7 +18,7 @@ namespace CyviRio.Android.Views
     [Activity(Theme = "@style/CyviRio.Android", Icon = "@drawable/ic_launcher_wellalix", WindowSoftInputMode = SoftInput.AdjustPan, ScreenOrientation = ScreenOrientation.Portrait)]
     public class DateAcceptActivity : BaseActivity<DateAcceptActivityViewModel>, DropInResult.IDropInResultListener
     {
-        protected override int ActivityLayoutId => Core.R.Layout.activity_dateaccept;
+        protected override int ActivityLayoutId => Resource.Layout.activity_dateaccept;
         /// <summary>
         /// This token exists only between OnResume and OnPause, so payment requests reach this
         /// activity only while it is in the foreground.
@@ -38,7 +38,7 @@ namespace CyviRio.Android.Views
             // The status bar colour can only be set from API 21 on.
             if ((int)Build.VERSION.SdkInt >= 21)
             {
-                Window.SetStatusBarColor(new global::Android.Graphics.Color(ContextCompat.GetColor(this, Core.R.Color.main_green)));
+                Window.SetStatusBarColor(new global::Android.Graphics.Color(ContextCompat.GetColor(this, Resource.Color.main_green)));
             }
         }
 
@@ -164,7 +164,7 @@ namespace CyviRio.Android.Views
             wrapper.PaymentName = result.PaymentMethodNonce.TypeLabel;
             if (result.PaymentMethodNonce is PayPalAccountNonce)
             {
-                wrapper.NonceProvider = PaymentNonceProvider.Paypal;
+                wrapper.NonceProvider = PaymentNonceProvider.PayPal;
                 wrapper.PaymentIconName = "paypal_logo";
                 wrapper.PaymentAdditionalDesc = "PayPal " + (result.PaymentMethodNonce as PayPalAccountNonce).Email;
             }

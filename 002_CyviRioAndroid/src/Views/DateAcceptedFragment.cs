@@ -8,13 +8,13 @@ using MvvmCross.Droid.Shared.Attributes;
 
 namespace CyviRio.Android.Views
 {
-    [MvxFragment(typeof(DateAcceptActivityViewModel), Core.R.Id.content_frame, true)]
+    [MvxFragment(typeof(DateAcceptActivityViewModel), Resource.Id.content_frame, true)]
     [Register("DateAcceptedFragment")]
     public class DateAcceptedFragment : BaseFragment<DateAcceptedViewModel>
     {
         #region BaseFragment overrides
 
-        protected override int FragmentLayoutId => Core.R.Layout.fragment_dateaccept_accepted;
+        protected override int FragmentLayoutId => Resource.Layout.fragment_dateaccept_accepted;
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
@@ -35,7 +35,7 @@ namespace CyviRio.Android.Views
             // is visible. This works on API 21 and later only.
             if ((int)Build.VERSION.SdkInt >= 21)
             {
-                Activity.Window.SetStatusBarColor(new global::Android.Graphics.Color(ContextCompat.GetColor(Context, Core.R.Color.main_purple)));
+                Activity.Window.SetStatusBarColor(new global::Android.Graphics.Color(ContextCompat.GetColor(Context, Resource.Color.main_purple)));
             }
         }
         #endregion

@@ -10,7 +10,6 @@ using Android.Util;
 
 using Android.Views;
 using CyviRio.Android.Infractructure;
-using CyviRio.Android.Services;
 using MvvmCross.Droid.Shared.Attributes;
 using MvvmCross.Droid.Shared.Cache;
 using MvvmCross.Platform;

@@ -8,7 +8,7 @@ namespace CyviRio.Android.Views
     /// <summary>
     /// Shown in content_frame of the activity for DateAcceptActivityViewModel.
     /// </summary>
-    [MvxFragment(typeof(DateAcceptActivityViewModel), Core.R.Id.content_frame, true)]
+    [MvxFragment(typeof(DateAcceptActivityViewModel), Resource.Id.content_frame, true)]
     [Register("DateProposalAcceptFragment")]
     public class DateProposalAcceptFragment : BaseFragment<ProposalAcceptViewModel>
     {

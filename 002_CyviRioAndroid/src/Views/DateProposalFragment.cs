@@ -6,7 +6,7 @@ using MvvmCross.Droid.Shared.Attributes;
 
 namespace CyviRio.Android.Views
 {
-    [MvxFragment(typeof(MainScreenViewModel), Core.R.Id.content_frame, true)]
+    [MvxFragment(typeof(MainScreenViewModel), Resource.Id.content_frame, true)]
     [Register("DateProposalFragment")]
     public class DateProposalFragment : BaseFragment<ProposalViewModel>
     {

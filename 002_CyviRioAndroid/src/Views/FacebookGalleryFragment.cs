@@ -9,13 +9,13 @@ namespace CyviRio.Android.Views
     /// <summary>
     /// Hosted in the main screen's content_frame.
     /// </summary>
-    [MvxFragment(typeof(MainScreenViewModel), Core.R.Id.content_frame, true)]
+    [MvxFragment(typeof(MainScreenViewModel), Resource.Id.content_frame, true)]
     [Register("FacebookGalleryFragment")]
     public class FacebookGalleryFragment : BaseFragment<FacebookPhotoGalleryViewModel>
     {
         #region BaseFragment overrides
 
-        protected override int FragmentLayoutId => Core.R.Layout.fragment_facebook_gallery;
+        protected override int FragmentLayoutId => Resource.Layout.fragment_facebook_gallery;
 
         #endregion
     }

@@ -8,7 +8,7 @@ namespace CyviRio.Android.Views
     /// <summary>
     /// Hosted in the content_frame of the settings screen.
     /// </summary>
-    [MvxFragment(typeof(MainSettingsViewModel), Core.R.Id.content_frame, true)]
+    [MvxFragment(typeof(MainSettingsViewModel), Resource.Id.content_frame, true)]
     [Register("HistoryFragment")]
     public class HistoryFragment : BaseFragment<HistoryViewModel>
     {

@@ -8,13 +8,13 @@ namespace CyviRio.Android.Views
     /// <summary>
     /// First intro page, shown in the intro activity's content_frame.
     /// </summary>
-    [MvxFragment(typeof(IntroViewModel), Core.R.Id.content_frame, true)]
+    [MvxFragment(typeof(IntroViewModel), Resource.Id.content_frame, true)]
     [Register("Intro0Fragment")]
     public class Intro0Fragment : BaseFragment<Intro0ViewModel>
     {
         #region BaseFragment overrides
 
-        protected override int FragmentLayoutId => Core.R.Layout.fragment_intro_0;
+        protected override int FragmentLayoutId => Resource.Layout.fragment_intro_0;
         
         #endregion
     }

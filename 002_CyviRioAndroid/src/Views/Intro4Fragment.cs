@@ -8,13 +8,13 @@ namespace CyviRio.Android.Views
     /// <summary>
     /// Intro page shown in the intro activity's content_frame.
     /// </summary>
-    [MvxFragment(typeof(IntroViewModel), Core.R.Id.content_frame, true)]
+    [MvxFragment(typeof(IntroViewModel), Resource.Id.content_frame, true)]
     [Register("Intro4Fragment")]
     public class Intro4Fragment : BaseFragment<Intro4ViewModel>
     {
         #region BaseFragment overrides
 
-        protected override int FragmentLayoutId => Core.R.Layout.fragment_intro_4;
+        protected override int FragmentLayoutId => Resource.Layout.fragment_intro_4;
         
         #endregion
     }

@@ -12,6 +12,8 @@ using CyviRio.Core.ViewModels;
 using Java.Util;
 using Android.Support.V4.Content;
 using Android.Views;
+using CyviRio.Core.Messages;
+using MvvmCross.Plugins.Messenger;
 
 namespace CyviRio.Android.Views
 {
@@ -22,7 +24,7 @@ namespace CyviRio.Android.Views
     [Activity(MainLauncher = true, Theme = "@style/SplashTheme", NoHistory = false, Icon = "@drawable/ic_launcher_wellalix", WindowSoftInputMode = SoftInput.AdjustPan | SoftInput.StateHidden, ScreenOrientation = ScreenOrientation.Portrait)]
     public class IntroActivity : BaseActivity<IntroViewModel>
     {
-        protected override int ActivityLayoutId => Core.R.Layout.activity_intro;
+        protected override int ActivityLayoutId => Resource.Layout.activity_intro;
 
         private static int TIME_INTERVAL = 2000; // # milliseconds, desired time passed between two back presses.
         public const string NAVIGATION_REQUEST_EXTRA = "NAVIGATION_REQUEST_EXTRA";
@@ -31,6 +33,7 @@ namespace CyviRio.Android.Views
 
         ICallbackManager callbackManager;
         private FacebookCallback facebookCallback;
+        private MvxSubscriptionToken _loginToFacebookToken;
         private long mBackPressed;
 
         protected override void OnCreate(Bundle bundle)
@@ -55,10 +58,13 @@ namespace CyviRio.Android.Views
 
             if ((int)Build.VERSION.SdkInt >= 21)
             {
-                Window.SetStatusBarColor(new global::Android.Graphics.Color(ContextCompat.GetColor(this, Core.R.Color.main_yellow)));
+                Window.SetStatusBarColor(new global::Android.Graphics.Color(ContextCompat.GetColor(this, Resource.Color.main_yellow)));
             }
 
             InitFacebook();
+            // The core asks for the login by message. The token is kept in a field because a weak
+            // subscription ends once the token is collected.
+            _loginToFacebookToken = MvvmCross.Platform.Mvx.Resolve<IMvxMessenger>().Subscribe<LoginToFacebookMessage>((message) => LoginWithFacebook(), MvxReference.Weak);
 
             CheckIfUserIsAlreadyLoggedToFacebook();
             IsPlayServicesAvailable();

@@ -17,7 +17,7 @@ namespace CyviRio.Android.Views
     public class MainActivity : BaseActivity<MainScreenViewModel>
     {
         private static int TIME_INTERVAL = 2000; // # milliseconds, desired time passed between two back presses.
-        protected override int ActivityLayoutId => Core.R.Layout.activity_main;
+        protected override int ActivityLayoutId => Resource.Layout.activity_main;
 
         private MvxSubscriptionToken _gobackToken;
         private MvxSubscriptionToken _naviagteToken;

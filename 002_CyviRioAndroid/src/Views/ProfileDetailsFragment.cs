@@ -12,15 +12,15 @@ using MvvmCross.Droid.Shared.Attributes;
 
 namespace CyviRio.Android.Views
 {
-    [MvxFragment(typeof(MainScreenViewModel), Core.R.Id.content_frame, true)]
+    [MvxFragment(typeof(MainScreenViewModel), Resource.Id.content_frame, true)]
     [Register("DateProposalDetailsFragment")]
     public class DateProposalDetailsFragment : BaseFragment<ProposalDetailsViewModel>
     {
-        protected override int FragmentLayoutId => Core.R.Layout.profile_detail_frame;
+        protected override int FragmentLayoutId => Resource.Layout.profile_detail_frame;
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             var root = base.OnCreateView(inflater,container,savedInstanceState);
-            var mvxListView = (MvxListView)root.FindViewById(Core.R.Id.menu);
+            var mvxListView = (MvxListView)root.FindViewById(Resource.Id.menu);
             // Replaces the default adapter so header rows and property rows each get their own
             // template.
             mvxListView.Adapter = new CustomAdapter4(this.Activity, (IMvxAndroidBindingContext)this.BindingContext);

@@ -14,12 +14,12 @@ namespace CyviRio.Android.Views
     /// search is always the root entry.
     /// </summary>
     [ResetBackStack]
-    [MvxFragment(typeof(MainScreenViewModel), Core.R.Id.content_frame, true)]
+    [MvxFragment(typeof(MainScreenViewModel), Resource.Id.content_frame, true)]
     [Register("SearchFragment")]
     public class SearchFragment : BaseFragment<SearchViewModel>
     {
         #region BaseFragment Overrides
-        protected override int FragmentLayoutId => Core.R.Layout.fragment_location;
+        protected override int FragmentLayoutId => Resource.Layout.fragment_location;
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {

@@ -8,12 +8,12 @@ namespace CyviRio.Android.Views
     /// <summary>
     /// Hosted in the content_frame of the settings screen.
     /// </summary>
-    [MvxFragment(typeof(MainSettingsViewModel), Core.R.Id.content_frame, true)]
+    [MvxFragment(typeof(MainSettingsViewModel), Resource.Id.content_frame, true)]
     [Register("SettingsFragment")]
     public class SettingsFragment : BaseFragment<SettingsViewModel>
     {
         #region BaseFragment Overrides
-        protected override int FragmentLayoutId => Core.R.Layout.fragment_settings;
+        protected override int FragmentLayoutId => Resource.Layout.fragment_settings;
         #endregion
     }
 }

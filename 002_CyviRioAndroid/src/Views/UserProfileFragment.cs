@@ -15,10 +15,8 @@ using MvvmCross.Droid.Shared.Attributes;
 using CyviRio.Android.Controls;
 using CyviRio.Core.Attributes;
 using MvvmCross.Binding.Droid.Views;
-using CyviRio.Android.Binding.Holders;
 using CyviRio.Core.ViewModels.Preference;
 using CyviRio.Core.ViewModels.Preference.Picker;
-using CyviRio.Android.Converters;
 using CyviRio.Core.Messages;
 using MvvmCross.Binding.Droid.BindingContext;
 using CyviRio.Core.ViewModels.Profile;
@@ -50,7 +48,7 @@ namespace CyviRio.Android.Views
 		{
             base.OnResume();
             // Publishes the tab change on every resume so the tab bar follows Back navigation.
-            Mvx.Resolve<IMvxMessenger>().Publish<NavigateToDifferentSection>(new NavigateToDifferentSection(this, SelectedTab.UserProfile));
+            Mvx.Resolve<IMvxMessenger>().Publish<NavigateToDifferentSection>(new NavigateToDifferentSection(this, SelectedTab.Left));
 		}
 	}
 

@@ -43,7 +43,7 @@ namespace CyviRio.Android.Views
             base.OnResume();
             // Tells listeners the user-search tab is active again, also when coming back to this
             // screen.
-            Mvx.Resolve<IMvxMessenger>().Publish<NavigateToDifferentSection>(new NavigateToDifferentSection(this, SelectedTab.UserSearch));
+            Mvx.Resolve<IMvxMessenger>().Publish<NavigateToDifferentSection>(new NavigateToDifferentSection(this, SelectedTab.Right));
         }
 	}
 
