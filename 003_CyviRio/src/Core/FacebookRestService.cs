@@ -2,6 +2,7 @@ using Refit;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System;
+using CyviRio.Communication;
 using CyviRio.Communication.Infractructure;
 using CyviRio.Core.Facebook;
 
@@ -21,7 +22,7 @@ namespace CyviRio.Core
         public FacebookRestService()
         {
             // All endpoint paths are resolved against this versioned graph base address.
-            httpClient.BaseAddress = new Uri("https://graph.facebook.com/v2.10");
+            httpClient.BaseAddress = new Uri(ApiSettings.FacebookApiUrl);
         }
 
         public async Task<FacebookAlbums> GetAlbums(string token)
