@@ -91,18 +91,19 @@ namespace MvvmCross.Core.Navigation
                 if (index < 0)
                     return Task.FromResult(false);
                 wasTop = index == _shown.Count - 1;
-                if (wasTop)
-                    viewModel.ViewDisappearing();
                 _shown.RemoveAt(index);
                 if (wasTop && _shown.Count > 0)
                     below = _shown[_shown.Count - 1];
             }
 
-            Presenter?.Close(viewModel);
             if (wasTop)
+            {
+                viewModel.ViewDisappearing();
                 viewModel.ViewDisappeared();
+            }
             below?.ViewAppearing();
             below?.ViewAppeared();
+            Presenter?.Close(viewModel);
             return Task.FromResult(true);
         }
 
@@ -112,14 +113,14 @@ namespace MvvmCross.Core.Navigation
             lock (_shown)
             {
                 previous = _shown.Count > 0 ? _shown[_shown.Count - 1] : null;
-                previous?.ViewDisappearing();
                 _shown.Add(viewModel);
             }
 
+            previous?.ViewDisappearing();
             previous?.ViewDisappeared();
-            Presenter?.Show(viewModel);
             viewModel.ViewAppearing();
             viewModel.ViewAppeared();
+            Presenter?.Show(viewModel);
         }
 
         private static IMvxViewPresenter Presenter =>

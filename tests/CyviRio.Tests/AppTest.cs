@@ -1,0 +1,110 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Reactive.Linq;
+using System.Threading.Tasks;
+using CyviRio.Communication.Contract.DataObjects;
+using CyviRio.Communication.Service;
+using CyviRio.Core.Comunication.Infractructure;
+using CyviRio.Core.Helpers;
+using CyviRio.Platform;
+using CyviRio.Stubs;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CyviRio.Tests
+{
+    /// <summary>
+    /// Runs the app as the start does, through the phone's stand-ins, against one backend stand-in
+    /// on a loopback port that is emptied before each test.
+    /// </summary>
+    public abstract class AppTest : IAsyncLifetime
+    {
+        private static readonly Task<BackendServer> Started = StartServer();
+
+        protected BackendServer Server;
+        protected Setup App;
+
+        private static async Task<BackendServer> StartServer()
+        {
+            var server = await BackendServer.StartAsync();
+            Environment.SetEnvironmentVariable("CYVIRIO_API_URL", server.Url);
+            Environment.SetEnvironmentVariable("CYVIRIO_FACEBOOK_API_URL", server.Url + "/v2.10");
+            return server;
+        }
+
+        public async Task InitializeAsync()
+        {
+            Server = await Started;
+            Server.Reset();
+            // What a new process starts with.
+            DataProvider.DisposeAllData();
+            DataProvider.GetSearchProfileInProgress = false;
+            CreatorHelper.CurrentStep = 0;
+            App = new Setup();
+            App.Initialize();
+        }
+
+        public Task DisposeAsync() => Task.CompletedTask;
+
+        /// <summary>Shows the app start with the Facebook SDK holding this token (none: a new user).</summary>
+        protected void Start(string facebookToken = null)
+        {
+            App.Facebook.CurrentAccessToken = facebookToken;
+            App.Start();
+        }
+
+        /// <summary>Starts the app for a user who has filled in the profile, time and place.</summary>
+        protected async Task<T> StartReady<T>(string facebookToken) where T : class
+        {
+            await MakeReady(facebookToken);
+            Start(facebookToken);
+            return Top<T>();
+        }
+
+        /// <summary>The screen on top, once it is a T.</summary>
+        protected T Top<T>() where T : class => Eventually(() => App.Navigation.Shown.LastOrDefault() as T, typeof(T).Name);
+
+        protected bool Dialog(string dialog) => App.Dialogs.Shown.Contains(dialog);
+
+        protected static T Eventually<T>(Func<T> value, string what) where T : class
+        {
+            for (var waited = 0; waited < 10000; waited += 20)
+            {
+                var result = value();
+                if (result != null)
+                    return result;
+                Thread.Sleep(20);
+            }
+            throw new TimeoutException("Waited in vain for " + what);
+        }
+
+        protected static void Eventually(Func<bool> condition, string what)
+            => Eventually(() => condition() ? "" : null, what);
+
+        /// <summary>
+        /// A user who completed the creator, chose a public place and every evening, made through
+        /// the core's own services as its screens do. The cache is emptied again afterwards.
+        /// </summary>
+        protected async Task MakeReady(string facebookToken, string contact = "555-0100")
+        {
+            var profileService = new ProfileService();
+            Assert.True(await new LoginService().LoginFacebook(facebookToken));
+            Assert.True(await profileService.DownloadUserProfile());
+            DataProvider.UserProfile.NotInitialized = false;
+            DataProvider.UserProfile.Age = 30;
+            DataProvider.UserProfile.ContactDetails = contact;
+            await profileService.SaveProfile();
+            await profileService.DownloadUserSearchProfile();
+            DataProvider.UserSearchProfile.PublicPlace = new TargetPlaceScope
+            {
+                BaseAddressName = "Cafe", BaseAddress = "1 Main St", BaseAddressPosition = new LatLon { Lat = 1.5f, Lon = 2.5f }
+            };
+            DataProvider.UserSearchProfile.Purpose = Communication.Contract.Wellalix.Server.API.DataObjects.DatePurposeF.Walk;
+            await profileService.SaveUserSearchProfile();
+            await profileService.SaveUserAvailableTimeSlots(CreatorFreeTimeHelper.CreateTimeSlots(CreatorFreeTimeOption.EveningAll));
+            DataProvider.DisposeAllData();
+        }
+    }
+}
