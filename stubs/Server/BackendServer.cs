@@ -299,7 +299,8 @@ public partial class BackendServer : IAsyncDisposable
             return new PurchaseResponse { success = true, messsage = "Paid: the date is scheduled" };
         });
 
-        Map("POST", "/api/registerpush/", r => r.U.Push = r.Json<RegisterPushRequest>().registrationId);
+        Map("POST", "/api/registerpush/", r => r.U.Push = r.Json<RegisterPushRequest>().registrationId is { Length: > 0 } id
+            ? id : throw new Fail(400, "A registration id is required"));
     }
 
     // Dates. A date is open for a user until it is closed, or until that user rejected or reported it.
