@@ -3,7 +3,11 @@ using System.Linq;
 using System.Threading;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
+using System.Net.Http;
+using CyviRio.Communication;
+using CyviRio.Communication.Contract;
 using CyviRio.Communication.Contract.DataObjects;
+using CyviRio.Communication.Infractructure;
 using CyviRio.Communication.Service;
 using CyviRio.Core.Comunication.Infractructure;
 using CyviRio.Core.Helpers;
@@ -67,6 +71,14 @@ namespace CyviRio.Tests
         protected T Top<T>() where T : class => Eventually(() => App.Navigation.Shown.LastOrDefault() as T, typeof(T).Name);
 
         protected bool Dialog(string dialog) => App.Dialogs.Shown.Contains(dialog);
+
+        /// <summary>The backend as the logged-in user, read without touching the app's cache.</summary>
+        protected static ProfileEndpoint Backend => RestService.For<ProfileEndpoint>(
+            new HttpClient(new AuthenticatedHttpClientHandler(new AccessTokenProvider().GetToken)) { BaseAddress = new Uri(ApiSettings.Url) });
+
+        /// <summary>Waits until the profile saved on the backend passes the check.</summary>
+        protected static UserProfile Saved(Func<UserProfile, bool> check)
+            => Eventually(() => Backend.GetMyProfile().Result is var saved && check(saved) ? saved : null, "the saved profile");
 
         protected static T Eventually<T>(Func<T> value, string what) where T : class
         {

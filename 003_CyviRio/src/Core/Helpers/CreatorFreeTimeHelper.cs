@@ -39,8 +39,8 @@ namespace CyviRio.Core.Helpers
         }
 
         /// <summary>
-        /// Builds new slots for eight consecutive days starting today, so one weekday appears
-        /// twice; for example EveningAll yields 8 × 5 = 40 slots.
+        /// Builds new slots for seven consecutive days starting today, so each weekday appears
+        /// once; for example EveningAll yields 7 × 5 = 35 slots.
         /// </summary>
         public static List<UserAvailableTimeSlot> CreateTimeSlots(CreatorFreeTimeOption option)
         {
@@ -51,8 +51,8 @@ namespace CyviRio.Core.Helpers
 
             var today = DateTime.Today;
 
-            // Eight days rather than seven, so every weekday is covered even counting from today.
-            for (var i = 0; i < 8; i++)
+            // Seven days from today cover every weekday once.
+            for (var i = 0; i < 7; i++)
             { 
                 var date = today.AddDays(i);
 
