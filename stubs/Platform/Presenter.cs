@@ -67,7 +67,7 @@ namespace CyviRio.Platform
             this.facebook = facebook;
         }
 
-        /// <summary>Every screen shown, the latest last; pickers and the gallery among them.</summary>
+        /// <summary>Every screen shown, once its activity is up; pickers and the gallery among them.</summary>
         public IReadOnlyList<IMvxViewModel> Shown
         {
             get { lock (_shown) return _shown.ToArray(); }
@@ -81,7 +81,6 @@ namespace CyviRio.Platform
 
         public void Show(IMvxViewModel viewModel)
         {
-            lock (_shown) _shown.Add(viewModel);
             Console.WriteLine($"screen: {viewModel.GetType().Name}");
             if (viewModel is IntroViewModel intro)
                 StartIntroActivity(intro);
@@ -90,6 +89,7 @@ namespace CyviRio.Platform
             if (viewModel is MvxViewModel screen)
                 Mvx.Resolve<INavigationService>().CurrentViewModel = screen;
             Resume(viewModel);
+            lock (_shown) _shown.Add(viewModel);
         }
 
         public void Close(IMvxViewModel viewModel)

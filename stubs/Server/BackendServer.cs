@@ -51,6 +51,10 @@ public partial class BackendServer : IAsyncDisposable
     bool paymentsApproved;
     WebApplication app;
 
+    /// <summary>How many requests have arrived, so a caller can tell when the clients have gone quiet.</summary>
+    public long Requests => Interlocked.Read(ref requests);
+    long requests;
+
     /// <summary>The base URL actually bound, e.g. http://127.0.0.1:41234 (the graph API is at Url + "/v2.10").</summary>
     public string Url { get; private set; }
 
@@ -116,6 +120,7 @@ public partial class BackendServer : IAsyncDisposable
     void Map(string method, string pattern, Func<Req, object> handler) =>
         app.MapMethods(pattern, new[] { method }, async c =>
         {
+            Interlocked.Increment(ref requests);
             var body = new MemoryStream();
             await c.Request.Body.CopyToAsync(body);
             int code = 200; object result; string json = null;

@@ -13,6 +13,7 @@ using CyviRio.Core.Comunication.Infractructure;
 using CyviRio.Core.Helpers;
 using CyviRio.Platform;
 using CyviRio.Stubs;
+using MvvmCross.Core.ViewModels;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -50,7 +51,12 @@ namespace CyviRio.Tests
             App.Initialize();
         }
 
-        public Task DisposeAsync() => Task.CompletedTask;
+        /// <summary>Lets the app's requests still under way end before the next test empties its cache.</summary>
+        public async Task DisposeAsync()
+        {
+            for (var seen = -1L; seen != Server.Requests; await Task.Delay(150))
+                seen = Server.Requests;
+        }
 
         /// <summary>Shows the app start with the Facebook SDK holding this token (none: a new user).</summary>
         protected void Start(string facebookToken = null)
@@ -67,8 +73,9 @@ namespace CyviRio.Tests
             return Top<T>();
         }
 
-        /// <summary>The screen on top, once it is a T.</summary>
-        protected T Top<T>() where T : class => Eventually(() => App.Navigation.Shown.LastOrDefault() as T, typeof(T).Name);
+        /// <summary>The screen on top, once it is a T and shown.</summary>
+        protected T Top<T>() where T : class => Eventually(
+            () => App.Navigation.Shown.LastOrDefault() is T top && App.Presenter.Shown.Contains((IMvxViewModel)top) ? top : null, typeof(T).Name);
 
         protected bool Dialog(string dialog) => App.Dialogs.Shown.Contains(dialog);
 

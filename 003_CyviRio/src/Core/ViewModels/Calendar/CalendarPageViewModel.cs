@@ -130,9 +130,9 @@ namespace CyviRio.Core.ViewModels.Calendar
                     }
                     else if(itemVM.IsFirstColumn && !itemVM.IsFirstRow)
                     {
-                        string tZero = i < 10 ? "0" : "";
-                        // Row i is labelled with hour i, so row 1 is "01:00".
-                        itemVM.Hour = tZero + i + ":00";
+                        string tZero = i - 1 < 10 ? "0" : "";
+                        // Row i holds hour i - 1 (row 0 is the day header), so row 1 is "00:00".
+                        itemVM.Hour = tZero + (i - 1) + ":00";
                     }
                     weekDays.Add(itemVM);
                 }
