@@ -112,7 +112,7 @@ namespace CyviRio.Tests
             Assert.True(await new LoginService().LoginFacebook(facebookToken));
             Assert.True(await profileService.DownloadUserProfile());
             DataProvider.UserProfile.NotInitialized = false;
-            DataProvider.UserProfile.Age = 30;
+            (DataProvider.UserProfile.Age, DataProvider.UserProfile.Height, DataProvider.UserProfile.Weight) = (30, 180, 80);
             DataProvider.UserProfile.ContactDetails = contact;
             await profileService.SaveProfile();
             await profileService.DownloadUserSearchProfile();

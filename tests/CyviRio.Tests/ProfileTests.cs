@@ -99,7 +99,7 @@ namespace CyviRio.Tests
             await MakeReady("hugo");
             await new LoginService().LoginFacebook("hugo");
             await new ProfileService().DownloadUserProfile();
-            (DataProvider.UserProfile.ImperialUnitsSystem, DataProvider.UserProfile.Weight, DataProvider.UserProfile.Height) = (true, 80, 180);
+            DataProvider.UserProfile.ImperialUnitsSystem = true;
             await new ProfileService().SaveProfile();
             DataProvider.DisposeAllData();
             Start("hugo");

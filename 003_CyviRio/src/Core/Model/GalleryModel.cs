@@ -7,8 +7,8 @@ namespace CyviRio.Core.Model
         public int selectedPhotoPosition = 0;
 
         /// <summary>
-        /// Values up to PhotoUrls.Length are accepted, which is one past the last index; larger
-        /// values are silently ignored and PhotoUrls must be set before assigning.
+        /// Values up to the last index are accepted; larger values are silently ignored and
+        /// PhotoUrls must be set before assigning.
         /// </summary>
         public int SelectedPhotoPosition
         {
@@ -18,7 +18,7 @@ namespace CyviRio.Core.Model
             }
             set
             {
-                if (value <= PhotoUrls.Length)
+                if (value < PhotoUrls.Length)
                 {
                     selectedPhotoPosition = value;
                 }

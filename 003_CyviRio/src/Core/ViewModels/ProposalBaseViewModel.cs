@@ -69,8 +69,8 @@ namespace CyviRio.Core.ViewModels
 		public string Place => MyDate?.Where?.Name;
 		public string When => MyDate.When.ToString("dddd, MMMM d, HH:mm");
 		/// <summary>
-		/// Lists every flag set in Purpose, localized and comma-separated, in enum value order. A
-		/// zero-valued member counts as set, since HasFlag of zero is always true.
+		/// Lists every flag set in Purpose, localized and comma-separated, in enum value order. The
+		/// zero-valued None is skipped, since HasFlag of zero is always true.
 		/// </summary>
 		public string Purpose
 		{
@@ -80,7 +80,7 @@ namespace CyviRio.Core.ViewModels
 
 				foreach (var flag in Enum.GetValues(MyDate.Purpose.GetType()))
 				{
-					if (MyDate.Purpose.HasFlag((Enum)flag))
+					if (Convert.ToInt32(flag) != 0 && MyDate.Purpose.HasFlag((Enum)flag))
 					{
 						pp += String.IsNullOrEmpty(pp)
 							? ((Enum)flag).ToString().Localize()

@@ -25,7 +25,7 @@ namespace CyviRio.Core.ViewModels
         /// <summary>
         /// A missing profile or a null flag counts as "cannot schedule".
         /// </summary>
-        public string Title => !(DataProvider.UserProfile?.CanScheduleDate ?? false) ? "SetupRequired" : "Searching";
+        public override string Title => !(DataProvider.UserProfile?.CanScheduleDate ?? false) ? "SetupRequired" : "Searching";
 
         public string Description => !(DataProvider.UserProfile?.CanScheduleDate ?? false)
             ? $"SetupRequiredDesc"
