@@ -61,6 +61,7 @@ namespace CyviRio.Platform
         private readonly Dictionary<Type, IMvxViewModel> _activities = new Dictionary<Type, IMvxViewModel>();
         private readonly List<IMvxViewModel> _shown = new List<IMvxViewModel>();
         private readonly List<MvxSubscriptionToken> _tokens = new List<MvxSubscriptionToken>();
+        private MvxSubscriptionToken _paymentSheetToken;
 
         public Presenter(FacebookService facebook)
         {
@@ -113,22 +114,26 @@ namespace CyviRio.Platform
         public void StartPaymentSheet()
         {
             var messenger = Mvx.Resolve<IMvxMessenger>();
-            _tokens.Add(messenger.Subscribe<ChoosePaymentMethodMessage>(message => messenger.Publish(
+            _paymentSheetToken = messenger.Subscribe<ChoosePaymentMethodMessage>(message => messenger.Publish(
                 new PaymentNonceMessage(this, new BraintreeNonceWrapper
                 {
                     Nonce = "nonce-" + Guid.NewGuid().ToString("N"),
                     NonceProvider = PaymentNonceProvider.CreditCard,
                     PaymentName = "Visa",
                     PaymentIconName = "visa_logo"
-                })), MvxReference.Strong));
+                })), MvxReference.Strong);
         }
 
         /// <summary>
-        /// IntroActivity: the Facebook login answers the view model, the login message starts it, and
-        /// a user with no Facebook token sees the intro for new users.
+        /// IntroActivity, the launcher, starts the app's activities anew: the Facebook login answers the
+        /// view model, the login message starts it, and a user with no Facebook token sees the intro
+        /// for new users.
         /// </summary>
         private void StartIntroActivity(IntroViewModel intro)
         {
+            _tokens.ForEach(token => token.Dispose());
+            _tokens.Clear();
+            _activities.Clear();
             _activities[typeof(IntroViewModel)] = intro;
             _tokens.Add(Mvx.Resolve<IMvxMessenger>().Subscribe<LoginToFacebookMessage>(message =>
             {

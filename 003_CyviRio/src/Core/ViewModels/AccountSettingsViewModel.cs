@@ -92,17 +92,18 @@ namespace CyviRio.Core.ViewModels
 
         /// <summary>
         /// Each notification switch maps to one bit of UserNotificationFlags; setting it ORs the
-        /// bit in, clearing it ANDs with the complement, so the other bits are kept.
+        /// bit in, clearing it ANDs with the complement, so the other bits are kept. A profile without
+        /// flags counts as having none set.
         /// </summary>
         public bool NewDateNotification
         {
-            get { return (userProfile.UserNotificationFlags & UserNotificationFlags.NewDate) != 0; }
+            get { return ((userProfile.UserNotificationFlags ?? 0) & UserNotificationFlags.NewDate) != 0; }
             set
             {
                 if (value)
-                    userProfile.UserNotificationFlags |= UserNotificationFlags.NewDate;
+                    userProfile.UserNotificationFlags = (userProfile.UserNotificationFlags ?? 0) | UserNotificationFlags.NewDate;
                 else
-                    userProfile.UserNotificationFlags &= ~UserNotificationFlags.NewDate;
+                    userProfile.UserNotificationFlags = (userProfile.UserNotificationFlags ?? 0) & ~UserNotificationFlags.NewDate;
                 OnDataChanged();
             }
         }
@@ -119,26 +120,26 @@ namespace CyviRio.Core.ViewModels
 
         public bool DateUpdatedNotification
         {
-            get { return (userProfile.UserNotificationFlags & UserNotificationFlags.DateUpdated) != 0; }
+            get { return ((userProfile.UserNotificationFlags ?? 0) & UserNotificationFlags.DateUpdated) != 0; }
             set
             {
                 if (value)
-                    userProfile.UserNotificationFlags |= UserNotificationFlags.DateUpdated;
+                    userProfile.UserNotificationFlags = (userProfile.UserNotificationFlags ?? 0) | UserNotificationFlags.DateUpdated;
                 else
-                    userProfile.UserNotificationFlags &= ~UserNotificationFlags.DateUpdated;
+                    userProfile.UserNotificationFlags = (userProfile.UserNotificationFlags ?? 0) & ~UserNotificationFlags.DateUpdated;
                 OnDataChanged();
             }
         }
 
         public bool DateReminderNotification
         {
-            get { return (userProfile.UserNotificationFlags & UserNotificationFlags.DateReminder) != 0; }
+            get { return ((userProfile.UserNotificationFlags ?? 0) & UserNotificationFlags.DateReminder) != 0; }
             set
             {
                 if (value)
-                    userProfile.UserNotificationFlags |= UserNotificationFlags.DateReminder;
+                    userProfile.UserNotificationFlags = (userProfile.UserNotificationFlags ?? 0) | UserNotificationFlags.DateReminder;
                 else
-                    userProfile.UserNotificationFlags &= ~UserNotificationFlags.DateReminder;
+                    userProfile.UserNotificationFlags = (userProfile.UserNotificationFlags ?? 0) & ~UserNotificationFlags.DateReminder;
                 OnDataChanged();
             }
         }
