@@ -7,9 +7,6 @@ namespace MvvmCross.Platform.Converters
 {
     public abstract class MvxValueConverter<TFrom, TTo>
     {
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-            => Convert((TFrom)value, targetType, parameter, culture);
-
         protected virtual TTo Convert(TFrom value, Type targetType, object parameter, CultureInfo culture)
             => throw new NotImplementedException();
     }
@@ -34,6 +31,7 @@ namespace MvvmCross.Platform.UI
 
 namespace MvvmCross.Localization
 {
+    /// <summary>Declares the namespace; nothing of it is used.</summary>
     internal static class Namespace
     {
     }

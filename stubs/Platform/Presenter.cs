@@ -58,14 +58,16 @@ namespace CyviRio.Platform
             { typeof(EditProfileViewModel), typeof(SearchViewModel), typeof(UserSearchProfileViewModel) };
 
         private readonly FacebookService facebook;
+        private readonly MvxNavigationService navigation;
         private readonly Dictionary<Type, IMvxViewModel> _activities = new Dictionary<Type, IMvxViewModel>();
         private readonly List<IMvxViewModel> _shown = new List<IMvxViewModel>();
         private readonly List<MvxSubscriptionToken> _tokens = new List<MvxSubscriptionToken>();
         private MvxSubscriptionToken _paymentSheetToken;
 
-        public Presenter(FacebookService facebook)
+        public Presenter(FacebookService facebook, MvxNavigationService navigation)
         {
             this.facebook = facebook;
+            this.navigation = navigation;
         }
 
         /// <summary>Every screen shown, once its activity is up; pickers and the gallery among them.</summary>
@@ -96,14 +98,14 @@ namespace CyviRio.Platform
         public void Close(IMvxViewModel viewModel)
         {
             Console.WriteLine($"closed: {viewModel.GetType().Name}");
-            var top = ((MvxNavigationService)Mvx.Resolve<IMvxNavigationService>()).Shown.LastOrDefault();
+            var top = navigation.Shown.LastOrDefault();
             if (top != null)
                 Resume(top);
         }
 
         public void AddNewPlace(PlaceType placeType)
         {
-            var datePlace = ((MvxNavigationService)Mvx.Resolve<IMvxNavigationService>()).Shown.Last() as DatePlaceViewModel;
+            var datePlace = navigation.Shown.Last() as DatePlaceViewModel;
             if (NextPlace is { } place)
                 datePlace.NewAddress(placeType, place.Name, place.Address, place.Lat, place.Lng);
             else
@@ -170,7 +172,7 @@ namespace CyviRio.Platform
             {
                 _tokens.Add(messenger.Subscribe<NavigateBackMessage>(message =>
                 {
-                    var top = ((MvxNavigationService)Mvx.Resolve<IMvxNavigationService>()).Shown.LastOrDefault();
+                    var top = navigation.Shown.LastOrDefault();
                     if (top != null && Hosts.TryGetValue(top.GetType(), out var topHost) && topHost == typeof(MainSettingsViewModel))
                         Back();
                 }, MvxReference.Strong));
@@ -180,7 +182,6 @@ namespace CyviRio.Platform
         /// <summary>The back button: the top screen closes.</summary>
         public void Back()
         {
-            var navigation = (MvxNavigationService)Mvx.Resolve<IMvxNavigationService>();
             var top = navigation.Shown.LastOrDefault();
             if (top != null)
                 navigation.Close(top);

@@ -26,7 +26,7 @@ namespace CyviRio.Platform
         public Setup(string facebookAccessToken = null)
         {
             Facebook.CurrentAccessToken = facebookAccessToken;
-            Presenter = new Presenter(Facebook);
+            Presenter = new Presenter(Facebook, Navigation);
         }
 
         public void Initialize()

@@ -33,8 +33,8 @@ namespace CyviRio.Core.ViewModels.Profile
         {
             _photosChangedToken = messenger.Subscribe<PhotosChangedMessage>(message =>
             {
-                // The profile image keeps its address when another photo becomes the profile
-                // picture, so its cached copy is dropped.
+                // The header's profile image keeps its address when another photo becomes the
+                // profile picture, so its cached copy is dropped.
                 Mvx.Resolve<IPictureCache>().Invalidate(new UserProfileService().GetUserProfileHeader().Image);
                 RaisePropertyChanged(() => PictureUrls);
             });
