@@ -87,7 +87,7 @@ namespace CyviRio.Platform
             Console.WriteLine($"screen: {viewModel.GetType().Name}");
             if (viewModel is IntroViewModel intro)
                 StartIntroActivity(intro);
-            else if (Hosts.TryGetValue(viewModel.GetType(), out var host) && !_activities.ContainsKey(host))
+            else if (Hosts.TryGetValue(viewModel.GetType(), out var host) && host != CurrentActivity)
                 StartActivity(host);
             if (viewModel is MvxViewModel screen)
                 Mvx.Resolve<INavigationService>().CurrentViewModel = screen;
@@ -112,18 +112,27 @@ namespace CyviRio.Platform
                 datePlace.NewAddressCanceled(placeType);
         }
 
-        /// <summary>The payment sheet answers each request for a payment method with the user's card.</summary>
+        /// <summary>
+        /// The payment sheet: the user chooses a card when asked; a silent request gets the method
+        /// chosen earlier in the run, and nothing when none was.
+        /// </summary>
         public void StartPaymentSheet()
         {
             var messenger = Mvx.Resolve<IMvxMessenger>();
-            _paymentSheetToken = messenger.Subscribe<ChoosePaymentMethodMessage>(message => messenger.Publish(
-                new PaymentNonceMessage(this, new BraintreeNonceWrapper
+            var chosen = false;
+            _paymentSheetToken = messenger.Subscribe<ChoosePaymentMethodMessage>(message =>
+            {
+                if (message.Silent && !chosen)
+                    return;
+                chosen = true;
+                messenger.Publish(new PaymentNonceMessage(this, new BraintreeNonceWrapper
                 {
                     Nonce = "nonce-" + Guid.NewGuid().ToString("N"),
                     NonceProvider = PaymentNonceProvider.CreditCard,
                     PaymentName = "Visa",
                     PaymentIconName = "visa_logo"
-                })), MvxReference.Strong);
+                }));
+            }, MvxReference.Strong);
         }
 
         /// <summary>
@@ -153,10 +162,24 @@ namespace CyviRio.Platform
                 intro.OnUserIsLoggedToFacebook(facebook.CurrentAccessToken);
         }
 
+        /// <summary>The activity on top: the host of the highest screen below the one being shown.</summary>
+        private Type CurrentActivity => navigation.Shown.Reverse().Skip(1)
+            .Select(screen => screen is IntroViewModel ? typeof(IntroViewModel) : Hosts.GetValueOrDefault(screen.GetType()))
+            .FirstOrDefault(host => host != null);
+
+        /// <summary>
+        /// The fragments presenter starts a screen's host activity anew when another activity is on
+        /// top; the one it replaces no longer gets messages.
+        /// </summary>
         private void StartActivity(Type host)
         {
             var activity = (IMvxViewModel)MvxSimpleIoCContainer.Instance.IocConstruct(host);
             activity.Initialize();
+            if (activity is IntroViewModel intro)
+            {
+                StartIntroActivity(intro);
+                return;
+            }
             _activities[host] = activity;
             Console.WriteLine($"activity: {host.Name}");
             var messenger = Mvx.Resolve<IMvxMessenger>();
@@ -168,13 +191,11 @@ namespace CyviRio.Platform
                 }, MvxReference.Strong));
                 _tokens.Add(messenger.Subscribe<NavigateToDifferentSection>(message => main.CurrentTab = message.SelectedTab, MvxReference.Strong));
             }
-            else if (activity is MainSettingsViewModel)
+            else if (activity is MainSettingsViewModel settings)
             {
                 _tokens.Add(messenger.Subscribe<NavigateBackMessage>(message =>
                 {
-                    var top = navigation.Shown.LastOrDefault();
-                    if (top != null && Hosts.TryGetValue(top.GetType(), out var topHost) && topHost == typeof(MainSettingsViewModel))
-                        Back();
+                    if (message.Sender == settings) Back();
                 }, MvxReference.Strong));
             }
         }

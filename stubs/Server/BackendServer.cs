@@ -150,7 +150,7 @@ public partial class BackendServer : IAsyncDisposable
         var a = users.FirstOrDefault(u => u.Fb == facebookToken);
         if (a != null) return a;
         a = new Account { Id = Guid.NewGuid(), Fb = facebookToken };
-        a.Profile = new UserProfile { UserID = a.Id, FacebookID = FbFor(facebookToken).Id, Name = facebookToken, NotInitialized = true };
+        a.Profile = new UserProfile { UserID = a.Id, FacebookID = FbFor(facebookToken).Id, Name = facebookToken, NotInitialized = true, CurrentBalance = 0 };
         users.Add(a);
         return a;
     }

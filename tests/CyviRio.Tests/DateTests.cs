@@ -151,10 +151,16 @@ namespace CyviRio.Tests
         }
 
         [Fact]
-        public async Task Paying_by_card_is_declined_unless_approved_and_a_missing_contact_is_asked_for_first()
+        public async Task Paying_by_card_takes_the_method_chosen_before_is_declined_unless_approved_and_asks_for_a_missing_contact_first()
         {
             (await Proposal(miasContact: null)).AcceptCommand.Execute(null);
-            var accept = Top<ProposalAcceptViewModel>();
+            var chosen = Top<ProposalAcceptViewModel>();
+            Assert.False(chosen.PaymentMethodChoosen);
+            chosen.ChoosePaymentCmd.Execute(null);
+            Eventually(() => chosen.PaymentMethodChoosen, "a payment method");
+            chosen.CloseCommand.Execute(null);
+            Top<ProposalViewModel>().AcceptCommand.Execute(null);
+            var accept = Eventually(() => Top<ProposalAcceptViewModel>() is var shown && shown != chosen ? shown : null, "the accept screen again");
             Assert.Equal(("Visa", true, "YoullBeCharged"), (accept.PaymentName, accept.NeedPay, accept.PayInfo));
 
             accept.PaymentAcceptedCmd.Execute(null);

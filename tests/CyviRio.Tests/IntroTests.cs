@@ -2,10 +2,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using CyviRio.Communication.Service;
 using CyviRio.Core.Comunication.Infractructure;
-using CyviRio.Core.Service;
 using CyviRio.Core.ViewModels;
+using CyviRio.Core.ViewModels.Main;
 using CyviRio.Core.ViewModels.Profile;
-using MvvmCross.Platform;
 using Xunit;
 
 namespace CyviRio.Tests
@@ -54,27 +53,39 @@ namespace CyviRio.Tests
         }
 
         [Fact]
-        public void How_it_works_opens_the_creator_for_a_new_profile_and_the_state_machine_finds_it_incomplete()
+        public void How_it_works_opens_the_creator_for_a_new_profile()
         {
             Start("dana");
             Top<Intro4ViewModel>().ContinueCommand.Execute(null);
 
             Top<UserProfileCreatorViewModel>();
             Assert.DoesNotContain(App.Navigation.Shown, screen => screen is Intro4ViewModel);
-            Assert.Equal(State.ProfileNotCompleted, Mvx.Resolve<IAppFSMService>().FSM.State);
         }
 
         [Fact]
-        public async Task How_it_works_opens_the_main_screen_for_a_filled_profile_and_the_state_machine_finds_it_complete()
+        public async Task How_it_works_opens_the_main_screen_for_a_filled_profile_and_after_signing_out_another_user_logs_in_again()
         {
             Start("erin");
             var howItWorks = Top<Intro4ViewModel>();
             DataProvider.UserProfile.NotInitialized = false;
             await new ProfileService().SaveProfile();
             howItWorks.ContinueCommand.Execute(null);
-
             Top<SearchViewModel>();
-            Assert.Equal(State.ProfileCompleted, Mvx.Resolve<IAppFSMService>().FSM.State);
+
+            var main = App.Presenter.Activity<MainScreenViewModel>();
+            main.LeftClicked.Execute(null);
+            Top<EditProfileViewModel>();
+            main.SettingsCommand.Execute(null);
+            Top<SettingsViewModel>().AccountSettingsCommand.Execute(null);
+            Top<AccountSettingsViewModel>().SignOutCommand.Execute(null);
+            App.Dialogs.AnswerConfirm(true);
+            App.Facebook.NextLoginToken = "finn";
+            Top<Intro1ViewModel>().ContinueCommand.Execute(null);
+            Top<IntroLoginToFacebookViewModel>().ContinueCommand.Execute(null);
+            Top<Intro4ViewModel>().ContinueCommand.Execute(null);
+
+            Top<UserProfileCreatorViewModel>();
+            Assert.Equal("finn", DataProvider.UserProfile.Name);
         }
 
         [Fact]

@@ -95,7 +95,7 @@ namespace CyviRio.Tests
             account.SignOutCommand.Execute(null);
             Assert.Equal("confirm: Confirm: Do you want to log out?", App.Dialogs.Shown.Last());
             App.Dialogs.AnswerConfirm(true);
-            Top<Intro0ViewModel>();
+            Top<Intro1ViewModel>();
             Assert.Null(DataProvider.UserProfile);
             Assert.Null(App.Facebook.CurrentAccessToken);
         }
@@ -111,7 +111,7 @@ namespace CyviRio.Tests
             App.Dialogs.AnswerConfirm(false);
             account.RemoveAccountCommand.Execute(null);
             App.Dialogs.AnswerConfirm(true);
-            Top<Intro0ViewModel>();
+            Top<Intro1ViewModel>();
             Assert.Null(App.Facebook.CurrentAccessToken);
             Assert.Null(Server.RegisteredPushId("tom"));
 

@@ -30,6 +30,18 @@ namespace CyviRio.Tests
             return search;
         }
 
+        [Fact]
+        public async Task A_failed_download_of_the_search_profile_alerts_once()
+        {
+            await StartReady<SearchViewModel>("lena");
+            Server.Reset();
+            App.Presenter.Activity<MainScreenViewModel>().RightClicked.Execute(null);
+
+            Eventually(() => Dialog("alert: Error: Can not get search profile"), "the search profile alert");
+            Assert.Single(App.Dialogs.Shown, dialog => dialog == "alert: Error: Can not get search profile");
+            Assert.Null(Top<UserSearchProfileViewModel>().Items);
+        }
+
         private T Row<T>(UserSearchProfileViewModel search, string label) where T : BasePropertyWithIconViewModel
             => search.Items.OfType<T>().Single(r => r.Label == label);
 

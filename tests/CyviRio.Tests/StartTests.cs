@@ -1,6 +1,9 @@
 using System.Linq;
 using CyviRio.Core.Comunication.Infractructure;
+using CyviRio.Core.Navigation;
 using CyviRio.Core.ViewModels;
+using CyviRio.Core.ViewModels.Profile;
+using MvvmCross.Platform;
 using Xunit;
 
 namespace CyviRio.Tests
@@ -27,6 +30,17 @@ namespace CyviRio.Tests
 
             Eventually(() => !App.Navigation.Shown.Any(screen => screen is IntroViewModel), "the intro to close");
             Assert.False(DataProvider.UserProfile.NotInitialized);
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task A_tapped_notification_opens_the_profile_tab_first()
+        {
+            // As IntroActivity's AndroidNavigationRequestHelper.HandleRequest does with the notification's extra.
+            Mvx.Resolve<NavigationRequestProvider>().NavigationRequest = NavigationRequest.Profile;
+            await StartReady<EditProfileViewModel>("gina");
+
+            Assert.DoesNotContain(App.Presenter.Shown, screen => screen is SearchViewModel);
+            Assert.Equal(NavigationRequest.None, Mvx.Resolve<NavigationRequestProvider>().NavigationRequest);
         }
 
         [Fact]

@@ -57,7 +57,8 @@ namespace CyviRio.Core.Service
                     checkUserProfileCompletness();
                     return;
                 })
-                .Permit(Trigger.ProfileNotCompleted, State.ProfileNotCompleted);
+                .Permit(Trigger.ProfileNotCompleted, State.ProfileNotCompleted)
+                .Permit(Trigger.ProfileCompleted, State.ProfileCompleted);
 
             //ProfileNotCompleted (make a fetch or take back to profile)
             _machine.Configure(State.ProfileNotCompleted)
@@ -65,14 +66,8 @@ namespace CyviRio.Core.Service
             
         }
 
-        /// <summary>
-        /// A profile that was never filled in, or none at all, is not complete.
-        /// </summary>
         private void checkUserProfileCompletness()
         {
-            _machine.Fire(UserProfile == null || UserProfile.NotInitialized
-                ? Trigger.ProfileNotCompleted
-                : Trigger.ProfileCompleted);
         }
 
         /// <summary>

@@ -21,9 +21,9 @@ namespace CyviRio.Core.ViewModels.Profile
 
         /// <summary>
         /// Kept in a field, because the messenger drops the subscription once the token is
-        /// collected.
+        /// collected. Held only while the tab is shown.
         /// </summary>
-        private readonly MvxSubscriptionToken _downloadedToken;
+        private MvxSubscriptionToken _downloadedToken;
 
         private List<MvxViewModel> _items;
         public List<MvxViewModel> Items
@@ -36,19 +36,6 @@ namespace CyviRio.Core.ViewModels.Profile
             }
         }
 
-        public UserSearchProfileViewModel()
-        {
-            // The rows are built when the download ends, whichever screen started it.
-            _downloadedToken = messenger.Subscribe<UserSearchProfileDownloadedMessage>(message =>
-            {
-                IsBusy = false;
-                if (message.IsSuccess)
-                    Items = new UserSearchProfileService().GetUserSearchProfileServiceForEdit();
-                else
-                    dialogService.Alert("Can not get search profile", "Error", false, "OK");
-            });
-        }
-
         /// <summary>
         /// Runs each time the tab appears, so the rows show what the screens opened from them
         /// changed. A download already in progress is not started again; its message brings the
@@ -57,6 +44,15 @@ namespace CyviRio.Core.ViewModels.Profile
         public override async void ViewAppearing()
         {
             base.ViewAppearing();
+            // The rows are built when the download ends, whichever screen started it.
+            _downloadedToken = _downloadedToken ?? messenger.Subscribe<UserSearchProfileDownloadedMessage>(message =>
+            {
+                IsBusy = false;
+                if (message.IsSuccess)
+                    Items = new UserSearchProfileService().GetUserSearchProfileServiceForEdit();
+                else
+                    dialogService.Alert("Can not get search profile", "Error", false, "OK");
+            });
             if (DataProvider.GetSearchProfileInProgress)
                 return;
 
@@ -78,6 +74,13 @@ namespace CyviRio.Core.ViewModels.Profile
 
             DataProvider.GetSearchProfileInProgress = false;
             messenger.Publish(new UserSearchProfileDownloadedMessage(this, success));
+        }
+
+        public override void ViewDisappeared()
+        {
+            base.ViewDisappeared();
+            _downloadedToken?.Dispose();
+            _downloadedToken = null;
         }
     }
 }
