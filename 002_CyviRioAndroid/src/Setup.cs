@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Reflection;
 using Android.Content;
+using Android.Widget;
+using CyviRio.Android.Binding.Holders;
 using CyviRio.Android.Controls;
 using CyviRio.Android.Infractructure;
 using CyviRio.Android.Views.Custom;
@@ -9,6 +11,7 @@ using CyviRio.Core.Infrastructure;
 using CyviRio.Core.Service;
 using CyviRio.Core.ViewModels;
 using CyviRio.Core.ViewModels.Preference.Picker;
+using MvvmCross.Binding.Bindings.Target.Construction;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Droid.Shared.Presenter;
 using MvvmCross.Droid.Support.V7.AppCompat;
@@ -49,6 +52,15 @@ namespace CyviRio.Android
             Mvx.RegisterSingleton<IAuthorizedPicasso>(new AuthorizedPicasso(ApplicationContext));
             Mvx.RegisterSingleton<IPictureCache>(new PictureCache());
             Mvx.RegisterSingleton<IExternalInteraction>(new ExternalInteraction());
+        }
+
+        /// <summary>
+        /// Adds the layouts' ImageUrl target to the default and AppCompat ones.
+        /// </summary>
+        protected override void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry)
+        {
+            base.FillTargetFactories(registry);
+            registry.RegisterCustomBindingFactory<ImageView>("ImageUrl", view => new ImageUrlTargetBinding(view));
         }
 
         /// <summary>

@@ -13,6 +13,7 @@ using CyviRio.Core.Service;
 using MvvmCross.Platform;
 using MvvmCross.Core.ViewModels;
 using System.Linq.Expressions;
+using CyviRio.Android.Converters;
 using CyviRio.Core.Attributes;
 using MvvmCross.Droid.Support.V4;
 

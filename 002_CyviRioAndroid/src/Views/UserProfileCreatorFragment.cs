@@ -19,6 +19,7 @@ using MvvmCross.Binding.Droid.Views;
 using CyviRio.Core.ViewModels.Profile;
 using MvvmCross.Binding.Droid.BindingContext;
 using CyviRio.Core.ViewModels.Preference.Picker;
+using CyviRio.Android.Converters;
 using CyviRio.Core.Messages;
 using CyviRio.Core.Service;
 using MvvmCross.Platform.Core;
