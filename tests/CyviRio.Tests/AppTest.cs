@@ -11,6 +11,9 @@ using CyviRio.Communication.Infractructure;
 using CyviRio.Communication.Service;
 using CyviRio.Core.Comunication.Infractructure;
 using CyviRio.Core.Helpers;
+using CyviRio.Core.ViewModels;
+using CyviRio.Core.ViewModels.Main;
+using CyviRio.Core.ViewModels.Profile;
 using CyviRio.Platform;
 using CyviRio.Stubs;
 using MvvmCross.Core.ViewModels;
@@ -76,6 +79,16 @@ namespace CyviRio.Tests
         /// <summary>The screen on top, once it is a T and shown.</summary>
         protected T Top<T>() where T : class => Eventually(
             () => App.Navigation.Shown.LastOrDefault() is T top && App.Presenter.Shown.Contains((IMvxViewModel)top) ? top : null, typeof(T).Name);
+
+        /// <summary>Opens the settings from the profile tab, where the toolbar button shows them.</summary>
+        protected SettingsViewModel OpenSettings()
+        {
+            var main = App.Presenter.Activity<MainScreenViewModel>();
+            main.LeftClicked.Execute(null);
+            Top<EditProfileViewModel>();
+            main.SettingsCommand.Execute(null);
+            return Top<SettingsViewModel>();
+        }
 
         protected bool Dialog(string dialog) => App.Dialogs.Shown.Contains(dialog);
 

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using CyviRio.Communication.Service;
 using CyviRio.Core.Comunication.Infractructure;
 using CyviRio.Core.ViewModels;
-using CyviRio.Core.ViewModels.Main;
 using CyviRio.Core.ViewModels.Profile;
 using Xunit;
 
@@ -72,11 +71,7 @@ namespace CyviRio.Tests
             howItWorks.ContinueCommand.Execute(null);
             Top<SearchViewModel>();
 
-            var main = App.Presenter.Activity<MainScreenViewModel>();
-            main.LeftClicked.Execute(null);
-            Top<EditProfileViewModel>();
-            main.SettingsCommand.Execute(null);
-            Top<SettingsViewModel>().AccountSettingsCommand.Execute(null);
+            OpenSettings().AccountSettingsCommand.Execute(null);
             Top<AccountSettingsViewModel>().SignOutCommand.Execute(null);
             App.Dialogs.AnswerConfirm(true);
             App.Facebook.NextLoginToken = "finn";

@@ -16,14 +16,6 @@ namespace CyviRio.Tests
     {
         private MainScreenViewModel Main => App.Presenter.Activity<MainScreenViewModel>();
 
-        private SettingsViewModel OpenSettings()
-        {
-            Main.LeftClicked.Execute(null);
-            Top<EditProfileViewModel>();
-            Main.SettingsCommand.Execute(null);
-            return Top<SettingsViewModel>();
-        }
-
         [Fact]
         public async Task The_tabs_switch_with_their_titles_the_active_tab_ignores_taps_and_the_toolbar_button_opens_settings_or_goes_back()
         {
