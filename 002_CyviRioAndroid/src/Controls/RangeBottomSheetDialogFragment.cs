@@ -38,6 +38,8 @@ namespace CyviRio.Android.Controls
 
             RangeSliderControl slider = dialog.FindViewById<RangeSliderControl>(Resource.Id.double_slider);
 
+            slider.SetRangeValues(0, ViewModel.Options - 1);
+
             // The slider is started from the view model's indices before the handlers are
             // attached, so the initial values are not written back.
             slider.SetSelectedMinValue(ViewModel.MinIndex);
