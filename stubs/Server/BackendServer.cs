@@ -49,6 +49,7 @@ public partial class BackendServer : IAsyncDisposable
     long lastHistoryId;
     TimeSpan clockOffset;
     bool paymentsApproved;
+    readonly HashSet<string> failing = new();
     WebApplication app;
 
     /// <summary>How many requests have arrived, so a caller can tell when the clients have gone quiet.</summary>
@@ -87,18 +88,22 @@ public partial class BackendServer : IAsyncDisposable
 
     // In-process controls for tests and the start program (never reachable over HTTP).
 
-    /// <summary>Forgets every user, date and Facebook photo, the clock's offset and the approval of payments.</summary>
+    /// <summary>Forgets every user, date and Facebook photo, the clock's offset, the approval of payments and the failures asked for.</summary>
     public void Reset()
     {
         lock (gate)
         {
             (clockOffset, paymentsApproved) = (TimeSpan.Zero, false);
+            failing.Clear();
             users.Clear(); sessions.Clear(); dates.Clear(); fbUsers.Clear();
         }
     }
 
     /// <summary>From now on a purchase paid with a (non-empty) payment nonce succeeds.</summary>
     public void ApprovePayments() { lock (gate) paymentsApproved = true; }
+
+    /// <summary>The next request to this route, e.g. "GET /api/date/mydate/", fails with a server error.</summary>
+    public void FailNext(string route) { lock (gate) failing.Add(route); }
 
     /// <summary>Sets the balance of the user that this Facebook token names (creating the user if new).</summary>
     public void SetBalance(string facebookToken, decimal amount) { lock (gate) UserFor(facebookToken).Profile.CurrentBalance = amount; }
@@ -132,6 +137,7 @@ public partial class BackendServer : IAsyncDisposable
                     if (pattern.StartsWith("/api/"))
                         r.U = sessions.GetValueOrDefault(c.Request.Headers["X-ZUMO-AUTH"].ToString())
                             ?? throw new Fail(401, "A known X-ZUMO-AUTH token is required");
+                    if (failing.Remove(method + " " + pattern)) throw new Fail(500, "The server failed");
                     result = handler(r);
                 }
                 catch (Fail e) { code = e.Code; result = new { error = new { message = e.Message, code } }; }

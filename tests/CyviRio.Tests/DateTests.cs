@@ -49,6 +49,8 @@ namespace CyviRio.Tests
             var search = Top<SearchViewModel>();
             Assert.Equal(("SetupRequired", "SetupRequiredDesc", "SetupRequired"), (search.Title, search.Description, Main.ToolbarTitle));
             Assert.True(search.GoToSearchPreferencesVisibility);
+            DataProvider.UserProfile.CanScheduleDate = null;
+            Assert.True(search.GoToSearchPreferencesVisibility);
 
             Server.Reset();
             ShowSearchAgain();
@@ -163,6 +165,16 @@ namespace CyviRio.Tests
             var accept = Eventually(() => Top<ProposalAcceptViewModel>() is var shown && shown != chosen ? shown : null, "the accept screen again");
             Assert.Equal(("Visa", true, "YoullBeCharged"), (accept.PaymentName, accept.NeedPay, accept.PayInfo));
 
+            Server.FailNext("POST /api/userprofile/");
+            accept.PaymentAcceptedCmd.Execute(null);
+            var unsaved = Top<TextPickerViewModel>();
+            unsaved.Value = "555-0199";
+            unsaved.ChangeCommand.Execute();
+            Eventually(() => Dialog("alert: Error: Can not save contact details"), "the failed save");
+            Assert.False(Dialog("alert: Error: Can not accept date: The payment was declined"));
+
+            // The profile as the next start reads it from the backend, without the contact.
+            await new ProfileService().DownloadUserProfile();
             accept.PaymentAcceptedCmd.Execute(null);
             var contact = Top<TextPickerViewModel>();
             contact.Value = "555-0199";
@@ -186,10 +198,15 @@ namespace CyviRio.Tests
             (await Proposal()).AcceptCommand.Execute(null);
             var accept = Top<ProposalAcceptViewModel>();
             Assert.False(accept.NeedPay);
+            Server.FailNext("GET /api/date/mydate/");
             accept.PaymentAcceptedCmd.Execute(null);
             Top<DateAcceptedViewModel>().WaitingCommand.Execute(null);
+            Assert.True(Dialog("alert: Error: Can not get date details"));
+            Assert.False(accept.IsBusy);
 
-            var scheduled = Top<ProposalViewModel>();
+            var proposed = Top<ProposalViewModel>();
+            ShowSearchAgain();
+            var scheduled = Eventually(() => App.Navigation.Shown.LastOrDefault() is ProposalViewModel p && p != proposed ? p : null, "the scheduled date");
             scheduled.ClickContactCommand.Execute(null);
             Assert.Contains("dial: 555-0100", App.Log.Entries);
             Assert.Equal(15, Saved(p => true).CurrentBalance);

@@ -2,8 +2,10 @@ using System.Linq;
 using System.Threading.Tasks;
 using CyviRio.Communication.Service;
 using CyviRio.Core.Comunication.Infractructure;
+using CyviRio.Core.Service;
 using CyviRio.Core.ViewModels;
 using CyviRio.Core.ViewModels.Profile;
+using MvvmCross.Platform;
 using Xunit;
 
 namespace CyviRio.Tests
@@ -81,6 +83,10 @@ namespace CyviRio.Tests
 
             Top<UserProfileCreatorViewModel>();
             Assert.Equal("finn", DataProvider.UserProfile.Name);
+
+            var machine = Mvx.Resolve<IAppFSMService>().FSM;
+            machine.Fire(Trigger.ProfileCompleted);
+            Assert.Equal(State.ProfileCompleted, machine.State);
         }
 
         [Fact]

@@ -113,7 +113,7 @@ namespace CyviRio.Tests
             Top<AccountSettingsViewModel>().RemoveAccountCommand.Execute(null);
             App.Dialogs.AnswerConfirm(true);
             Eventually(() => Dialog("alert: Error: Can not delete account. Please try again."), "the refusal");
-            Assert.Equal("una", App.Facebook.CurrentAccessToken);
+            Assert.Equal(("una", "una"), (App.Facebook.CurrentAccessToken, DataProvider.UserProfile?.Name));
         }
 
         /// <summary>Lets the proposed date expire and closes it, which the backend records in the history.</summary>

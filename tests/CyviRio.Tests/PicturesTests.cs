@@ -64,6 +64,17 @@ namespace CyviRio.Tests
             Eventually(() => gallery.Items.Count == 1, "the facebook photos");
             Assert.EndsWith("/8", gallery.Items[0].ThumbPhoto);
 
+            var photo = gallery.Items[0].FacebookPhoto;
+            var url = photo.MaxSizeUrl;
+            photo.MaxSizeUrl = Server.Url + "/v2.10/no-such-photo.jpg";
+            gallery.ItemSelectedCommand.Execute(gallery.Items[0]);
+            Eventually(() => Dialog("alert: Error: Cannot get photo from facebook"), "the failed download");
+            photo.MaxSizeUrl = url;
+            Server.FailNext("POST /api/userprofile/photos/null/");
+            gallery.ItemSelectedCommand.Execute(gallery.Items[0]);
+            Eventually(() => Dialog("alert: Error: Cannot upload photo"), "the failed upload");
+            Assert.False(Dialog("alert: Success: Photo uploaded"));
+
             gallery.ItemSelectedCommand.Execute(gallery.Items[0]);
             Eventually(() => Dialog("alert: Success: Photo uploaded"), "the upload");
             Assert.DoesNotContain(gallery, App.Navigation.Shown);

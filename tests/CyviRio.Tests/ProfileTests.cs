@@ -66,13 +66,15 @@ namespace CyviRio.Tests
             var profile = await OpenProfileTab();
             Assert.Equal("hugo", ((ProfileHeaderViewModel)profile.Items[0]).Name);
 
+            (DataProvider.UserProfile.NotInitialized, DataProvider.UserProfile.ReligionImportance) = (true, ReligionImportance.Strong);
             var hairStyle = profile.Items.OfType<SingleChoicePropertyViewModel>().Single(r => r.Label == "HairStyle");
             hairStyle.ChangeCommand.Execute(null);
             var picker = Top<SingleChoicePickerViewModel>();
             picker.SelectedItem = picker.Items.Single(o => o.Label == "Long");
             picker.ChangeCommand.Execute();
             Eventually(() => hairStyle.Value == "Long", "the row's new value");
-            Assert.Equal(HairType.Long, Saved(p => p.HairType != null).HairType);
+            var saved = Saved(p => p.HairType != null);
+            Assert.Equal((HairType.Long, false), (saved.HairType, saved.NotInitialized));
 
             var hairColor = profile.Items.OfType<SingleChoicePropertyViewModel>().Single(r => r.Label == "HairColor");
             hairColor.ChangeCommand.Execute(null);

@@ -149,6 +149,20 @@ namespace CyviRio.Tests
         [Fact]
         public async Task The_calendar_shows_the_saved_slots_under_their_hours_and_saves_changed_cells_on_leaving()
         {
+            // A phone east of UTC, where the local day starts on the day before in UTC.
+            var zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Pacific/Kiritimati");
+            TimeZoneInfo.ClearCachedData();
+            try { await CalendarInLocalDays(); }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
+        private async Task CalendarInLocalDays()
+        {
             var search = await OpenSearchTab();
             Row<CalendarPropertyViewModel>(search, "MyFreeTime").ChangeCommand.Execute(null);
             var calendar = Top<CalendarPageViewModel>();
@@ -156,6 +170,7 @@ namespace CyviRio.Tests
             Assert.Equal(("00:00", "18:00", "23:00"), (calendar.Items[8].Hour, calendar.Items[19 * 8].Hour, calendar.Items[24 * 8].Hour));
             Assert.Equal(CalendarItemStates.Weekly, calendar.Items[19 * 8 + 1].CurrentState);
             Assert.Equal(CalendarItemStates.Off, calendar.Items[18 * 8 + 1].CurrentState);
+            Assert.Equal(DateTime.Today.Day, calendar.Items[1].DayNo);
 
             calendar.Items[9 * 8 + 1].ChangeSelection.Execute(null);
             calendar.Items[9 * 8 + 1].ChangeSelection.Execute(null);
@@ -163,9 +178,17 @@ namespace CyviRio.Tests
 
             Eventually(() => Backend.GetUserAvailableTimeSlots().Wait().Count == 36, "the changed slots saved");
             var earliest = DataProvider.UserTimeSlots.Single(s => s.Hour == 8);
-            Assert.Equal(SlotRecurrency.Weekly, earliest.Recurrency);
+            Assert.Equal((SlotRecurrency.Weekly, DateTime.Today.DayOfWeek), (earliest.Recurrency, earliest.DayOfWeek));
             Assert.Equal(earliest.DateTime.ToString("dddd, MMMM d, HH:mm") + ", ...",
                 Row<CalendarPropertyViewModel>(Top<UserSearchProfileViewModel>(), "MyFreeTime").Value);
+
+            Row<CalendarPropertyViewModel>(Top<UserSearchProfileViewModel>(), "MyFreeTime").ChangeCommand.Execute(null);
+            calendar = Top<CalendarPageViewModel>();
+            Eventually(() => calendar.Items.Count(i => i.CurrentState == CalendarItemStates.Weekly) == 36, "the slots saved before");
+            calendar.Items[10 * 8 + 1].ChangeSelection.Execute(null);
+            Server.FailNext("POST /api/userprofile/timeslots/");
+            App.Presenter.Back();
+            Eventually(() => Dialog("alert: Error: Can not save free time"), "the failed save");
         }
     }
 }

@@ -30,7 +30,7 @@ namespace CyviRio.Core
                     // Daily slots outside the seven days starting today are dropped, since the
                     // grid shows only that week.
                     if (item.Recurrency == SlotRecurrency.Daily &&
-                        (item.DateTime < today || item.DateTime > today.AddDays(6)))
+                        (item.DateTime.ToLocalTime() < today || item.DateTime.ToLocalTime() > today.AddDays(6)))
                         continue;
                     var index = (int)item.DayOfWeek - (int)today.DayOfWeek;
                     // Maps the slot's weekday to a column 1..7 counted from today; column 0 is

@@ -12,7 +12,7 @@ namespace CyviRio.Android.Infractructure
         /// </summary>
         public static String Md5(this string input)
         {
-            MD5 md5Hash = MD5.Create();
+            using MD5 md5Hash = MD5.Create();
 
             // Convert the input string to a byte array and compute the hash.
             byte[] data = Encoding.ASCII.GetBytes(input);

@@ -229,15 +229,15 @@ namespace CyviRio.Communication.Contract
         };
 
         /// <summary>
-        /// Values are meant to be combined with bitwise OR, so existing numbers must keep their
-        /// values.
+        /// Values are meant to be combined with bitwise OR, so each member is a distinct power of two
+        /// and the combined reasons can be told apart.
         /// </summary>
         [Flags]
         public enum DateRatingExplanation
         {
             DontLikePlace = 1,
             DontLikeUser = 2,
-            UserBadBhaviour = 3,
+            UserBadBhaviour = 8,
             ExpectingOther = 4
         }
 

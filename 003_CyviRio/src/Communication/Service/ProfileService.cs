@@ -167,10 +167,10 @@ namespace CyviRio.Communication.Service
         }
 
         /// <summary>
-        /// Sends whatever DataProvider.UserProfile holds at call time. Failures are only logged, so
-        /// the caller cannot tell whether the save worked.
+        /// Sends whatever DataProvider.UserProfile holds at call time. Failures are logged and
+        /// give false, so the caller can tell whether the save worked.
         /// </summary>
-        public async Task SaveProfile()
+        public async Task<bool> SaveProfile()
         {
             var profileApi = RestService.For<ProfileEndpoint>(httpClient);
             try
@@ -181,7 +181,9 @@ namespace CyviRio.Communication.Service
             catch (Exception ex)
             {
                 Console.WriteLine(ex);
+                return false;
             }
+            return true;
         }
 
         public async Task SaveUserPartnerPreference()

@@ -46,8 +46,7 @@ namespace CyviRio.Core.Service
             //VerifyProfile
             _machine.Configure(State.VerifyProfile)
                 .Ignore(Trigger.Logged)
-                .Ignore(Trigger.LogIn)
-                .Permit(Trigger.ProfileCompleted, State.ProfileCompleted);
+                .Ignore(Trigger.LogIn);
 
             // This second Configure adds to the same VerifyProfile state, and the entry action
             // runs each time it is entered, including from ProfileNotCompleted.

@@ -344,10 +344,10 @@ namespace CyviRio.Core.Service
                     CreatorFreeTimeOption.EveningAll,
                     result =>
                     {
-                        // Subscribe starts the save; the result is ignored, so a failed save is
-                        // not reported here.
+                        // Subscribe starts the save; the result and any error are ignored, so a
+                        // failed save is not reported here.
                         profileService.SaveUserAvailableTimeSlots(
-                            CreatorFreeTimeHelper.CreateTimeSlots(result)).Subscribe();
+                            CreatorFreeTimeHelper.CreateTimeSlots(result)).Subscribe(_ => { }, error => { });
                     });
                 mvxMessenger.Publish(new CreatorProgressMessage(this, index));
                 return list;
@@ -568,10 +568,8 @@ namespace CyviRio.Core.Service
         /// </summary>
         private void OnDataChanged()
         {
-            // The NotInitialized flag is cleared on the first change, unless religion importance
-            // is set to Strong at that moment.
-            if (UserProfile.NotInitialized &&
-                UserProfile.ReligionImportance != ReligionImportance.Strong)
+            // The NotInitialized flag is cleared on the first change.
+            if (UserProfile.NotInitialized)
             {
                 UserProfile.NotInitialized = false;
             }

@@ -59,14 +59,13 @@ namespace CyviRio.Core.ViewModels
         }
 
         /// <summary>
-        /// Local data is disposed before the server delete runs, so a failed delete still leaves
-        /// the user without cached data but still logged in to Facebook.
+        /// Local data is disposed only once the server delete succeeds, so a failed delete leaves
+        /// the user with cached data and logged in to Facebook.
         /// </summary>
         private void DoRemoveAccountCommand()
         {
             Mvx.Resolve<IDialogService>().Confirm("DeleteAccountConfirmMsg".Localize(), "Confirm".Localize(), async () =>
             {
-                DataProvider.DisposeAllData();
                 var success = await new Communication.Service.ProfileService().DeleteUserProfile();
                 if (!success)
                 {
@@ -74,6 +73,7 @@ namespace CyviRio.Core.ViewModels
                     return;
                 }
 
+                DataProvider.DisposeAllData();
                 Mvx.Resolve<IFacebookService>().Logout();
                 await Mvx.Resolve<IMvxNavigationService>().Navigate<Intro0ViewModel>();
             }, "DeleteAccount".Localize());

@@ -186,7 +186,11 @@ namespace CyviRio.Core.ViewModels
                 DataProvider.MyDate = myDate;
             }, error =>
             {
+                // The payment went through, so the accepted screen still follows.
                 dialogService.Alert("Can not get date details", "Error", false, "OK");
+                this.IsBusy = false;
+                ln.Navigate<DateAcceptedViewModel>();
+                this.Close(this);
             },
             () =>
             {
@@ -217,6 +221,8 @@ namespace CyviRio.Core.ViewModels
                 PickerOptionFlags = PickerOption.LargeBottomButton,
                 Title = "contactExplanationFirstTime",
             }) as TextPickerModel;
+            if (contactInfo == null)
+                return;
 
             string value = contactInfo.Value;
 
@@ -225,8 +231,13 @@ namespace CyviRio.Core.ViewModels
             this.IsBusy = true;
 
             var service = new ProfileService();
-            await service.SaveProfile();
+            var saved = await service.SaveProfile();
             this.IsBusy = false;
+            if (!saved)
+            {
+                dialogService.Alert("Can not save contact details", "Error", false, "OK");
+                return;
+            }
 
             PayAndAccept();
         }
@@ -243,9 +254,9 @@ namespace CyviRio.Core.ViewModels
         }
 
         /// <summary>
-        /// Example: "USD 20 $".
+        /// Example: "USD 20".
         /// </summary>
-        public string Amount => $"{this.MyDate.PriceISOCurrency} {MyDate.Price} $";
+        public string Amount => $"{this.MyDate.PriceISOCurrency} {MyDate.Price}";
         public string PayInfo
         {
             get

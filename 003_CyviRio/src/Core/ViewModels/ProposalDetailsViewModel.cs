@@ -65,7 +65,7 @@ namespace CyviRio.Core.ViewModels
 				{
 					Value = DateProfile.Description,
 					Title = "About me",
-					InputType = InputType.Number
+					InputType = InputType.Text
 				},
 				Readonly = true
 			});

@@ -180,10 +180,10 @@ namespace CyviRio.Core.ViewModels
 
         public string GoToSearchPreferences => "GoToSearchPreferences";
         /// <summary>
-        /// Parses as (!flag) ?? false. A null flag gives false, so the link is hidden. This also
-        /// throws if the user profile is null.
+        /// Shown whenever setup is required, as the title says: a null flag or a missing profile
+        /// counts as not able to schedule.
         /// </summary>
-        public bool GoToSearchPreferencesVisibility => !DataProvider.UserProfile.CanScheduleDate ?? false;
+        public bool GoToSearchPreferencesVisibility => !(DataProvider.UserProfile?.CanScheduleDate ?? false);
         
     }
 }

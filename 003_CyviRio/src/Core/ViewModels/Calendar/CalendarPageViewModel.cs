@@ -53,7 +53,7 @@ namespace CyviRio.Core.ViewModels.Calendar
         {
             base.ViewDisappearing();
             // Saves only when some cell was tapped; the last saved slots are updated only after
-            // the server reports success.
+            // the server reports success, and a failure is shown in an alert.
             if (Items.Count(x=>x.WasChanged) > 0)
             {
                 var slots = CalendarHelper.ConvertItemsToTimeslots(today, Items);
@@ -67,6 +67,7 @@ namespace CyviRio.Core.ViewModels.Calendar
                     }, e =>
                     {
                         Console.WriteLine("TimeSlots save request error");
+                        dialogService.Alert("Can not save free time", "Error", false, "OK");
                     }, () =>
                     {
                         Console.WriteLine("TimeSlots save request completed");
@@ -83,7 +84,7 @@ namespace CyviRio.Core.ViewModels.Calendar
         public override void ViewAppearing()
         {
             base.ViewAppearing();
-            today = DateTime.Today.ToUniversalTime();
+            today = DateTime.Today;
             var service = new ProfileService();
             var request = service.GetUserAvailableTimeSlots();
             // Shows the last known slots at once, then replaces the grid when the server answers.
@@ -105,7 +106,7 @@ namespace CyviRio.Core.ViewModels.Calendar
         }
 
         /// <summary>
-        /// Builds 25 rows by 8 columns (200 cells); the first row shows the next seven days, the
+        /// Builds 25 rows by 8 columns (200 cells); the first row shows seven days from today, the
         /// first column shows hours such as "09:00".
         /// </summary>
         private List<CalendarItemViewModel> InitializeEmtpyCalendar()
@@ -125,8 +126,9 @@ namespace CyviRio.Core.ViewModels.Calendar
                     //First row
                     if (itemVM.IsFirstRow && !itemVM.IsFirstColumn)
                     {
-                        itemVM.DayNo = today.AddDays(j).Day;
-                        itemVM.DayName = today.AddDays(j).ToString("ddd");
+                        // Column 1 is today, as in CalendarHelper.
+                        itemVM.DayNo = today.AddDays(j - 1).Day;
+                        itemVM.DayName = today.AddDays(j - 1).ToString("ddd");
                     }
                     else if(itemVM.IsFirstColumn && !itemVM.IsFirstRow)
                     {

@@ -82,8 +82,15 @@ namespace CyviRio.Core.ViewModels.Facebook
                 return;
             }
             IsBusy = true;
-            var http = new HttpClient();
-            var data = await http.GetByteArrayAsync(viewModel.FacebookPhoto.MaxSizeUrl);
+            using var http = new HttpClient();
+            byte[] data = null;
+            try
+            {
+                data = await http.GetByteArrayAsync(viewModel.FacebookPhoto.MaxSizeUrl);
+            }
+            catch (Exception)
+            {
+            }
             if (data == null)
             {
                 IsBusy = false;
@@ -92,8 +99,13 @@ namespace CyviRio.Core.ViewModels.Facebook
             }
             var service = new ProfileService();
 
-            await service.UploadPhoto(new MemoryStream(data));
+            var uploaded = await service.UploadPhoto(new MemoryStream(data));
             IsBusy = false;
+            if (!uploaded)
+            {
+                dialogService.Alert("Cannot upload photo", "Error", false);
+                return;
+            }
             // Closes the gallery before showing the success alert.
             Close(this);
             dialogService.Alert("Photo uploaded", "Success", false);
