@@ -42,11 +42,29 @@ namespace CyviRio.Android.Controls
 		TextView neutral; 
 		TextView positive;
 
+		/// <summary>
+		/// Used by the system to recreate the fragment; the model and callback are then gone.
+		/// </summary>
+		public TaripleOptionBottomSheetDialogFragment()
+		{
+		}
+
 		public TaripleOptionBottomSheetDialogFragment(string label, TripleOptionRadioPickerModel model, System.Action<TripleOptionRadioPickerModel> callback)
 		{
 			this.label = label;
 			this.model = model;
 			this.callback = callback;
+		}
+
+		public override void OnCreate(Bundle savedInstanceState)
+		{
+			base.OnCreate(savedInstanceState);
+			// A recreated fragment has no model or callback to show or save, so it closes.
+			if (model == null)
+			{
+				ShowsDialog = false;
+				DismissAllowingStateLoss();
+			}
 		}
 
 		public override void SetupDialog(Dialog dialog, int style)

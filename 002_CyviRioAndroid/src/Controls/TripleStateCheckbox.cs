@@ -80,8 +80,8 @@ namespace CyviRio.Android.Controls
                 SetCompoundDrawablesWithIntrinsicBounds(null, ContextCompat.GetDrawable(Context, resId), null, null);
             }
             SetState();
-            // Each model assignment adds another handler, so setting Model twice advances the
-            // state twice per click.
+            // Removed first so that assigning Model again keeps a single handler per click.
+            base.Click -= OnClick;
             base.Click += OnClick;
         }
 

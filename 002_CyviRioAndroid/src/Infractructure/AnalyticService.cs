@@ -40,7 +40,7 @@ namespace CyviRio.Android.Infractructure
                 IDictionary<string, Java.Lang.Object> purchaseData = new Dictionary<string, Java.Lang.Object>();
                 // AppsFlyer receives the revenue as a string with two decimals, e.g. 9.5m becomes
                 // "9.50".
-                purchaseData.Add("af_revenue", amount.ToString("0.00"));
+                purchaseData.Add("af_revenue", amount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
                 purchaseData.Add("af_currency", "USD");
                 appsFlyerLib.TrackEvent(this.context, "af_purchase", purchaseData);
             }

@@ -8,8 +8,8 @@ namespace CyviRio.Android.Infractructure
     {
         public string AppDirectory
         {
-            // The system data directory, not this app's private directory.
-            get { return global::Android.OS.Environment.DataDirectory.AbsolutePath; }
+            // This app's private files directory.
+            get { return global::Android.App.Application.Context.FilesDir.AbsolutePath; }
         }
 
         public string AppVersion

@@ -38,27 +38,25 @@ namespace CyviRio.Android.Infractructure
     {
         public Response Intercept(IInterceptorChain chain)
         {
+            var newRequest = chain.Request();
             try
             {
                 // A new token provider is made per request, so each request gets the token current
                 // at that moment.
-                var newRequest = chain.Request().NewBuilder()
+                newRequest = chain.Request().NewBuilder()
                                       .AddHeader("X-ZUMO-AUTH", new Communication.Infractructure.AccessTokenProvider().AccessToken)
                                       .AddHeader("ZUMO-API-VERSION", "2.0.0")
                                       .Build();
-                return chain.Proceed(newRequest);
             }
             catch(Exception ex)
             {
-                // If building the request fails, the request goes out again without the auth
-                // headers.
+                // If building the request fails, the request goes out without the auth headers.
                 Logger.Log("Exception: " + ex.Message);
                 System.Console.WriteLine("Exception: " + ex.Message);
             }
 
-            // Reached only after a failure; a failure in the first Proceed also lands here and the
-            // request is sent a second time.
-            return chain.Proceed(chain.Request());
+            // Sent once; a failure in Proceed reaches the caller.
+            return chain.Proceed(newRequest);
         }
     }
 }

@@ -65,7 +65,7 @@ namespace CyviRio.Android.Infractructure
 
             // A response without "data" (an error, for example) is reported as null and stops
             // paging.
-            if (actionResult.Has("data"))
+            if (actionResult != null && actionResult.Has("data"))
             {
                 var photoGraph = JsonConvert.DeserializeObject<FacebookPhotosGraph>(actionResult.ToString());
                 // Each photo page is passed on separately, so callers should add batches instead
@@ -88,6 +88,7 @@ namespace CyviRio.Android.Infractructure
                 {
                     PhotoHandler(e.Response, result);
                 };
+                request.Callback = callback;
 
                 // ExecuteAndWait blocks the thread until that page returns.
                 request.ExecuteAndWait();
@@ -99,7 +100,7 @@ namespace CyviRio.Android.Infractructure
             var actionResult = response.JSONObject;
 
             // Needs both "albums" and its "data" array; otherwise result gets null.
-            if (actionResult.Has("albums") && actionResult.GetJSONObject("albums").Has("data"))
+            if (actionResult != null && actionResult.Has("albums") && actionResult.GetJSONObject("albums").Has("data"))
             {
                 var albumsGraph = JsonConvert.DeserializeObject<FacebookAlbumsGraph>(actionResult.GetJSONObject("albums").ToString());
                 if (albumsGraph.data != null)
@@ -133,6 +134,7 @@ namespace CyviRio.Android.Infractructure
                 {
                     AlbumsGetFromGraphHandler(e.Response, result);
                 };
+                request.Callback = callback;
 
                 request.ExecuteAndWait();
             }

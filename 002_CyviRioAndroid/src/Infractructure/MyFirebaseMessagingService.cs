@@ -104,7 +104,7 @@ namespace CyviRio.Android.Infractructure
         }
 
         // Calls onIconSet once a large icon is in place. When the image fails to load, the default
-        // icon is set but onIconSet is not called, so no notification is shown.
+        // icon is set before onIconSet is called.
         private void SetIcon(NotificationCompat.Builder builder, IDictionary<string, string> data, Action onIconSet)
         {
             if (data.ContainsKey(IMAGE_URL_DATA_KEY))
@@ -119,7 +119,11 @@ namespace CyviRio.Android.Infractructure
                         .Load(data[IMAGE_URL_DATA_KEY])
                         .Into(new ImageLoadTarget
                         {
-                            OnFailed = () => SetDefaultIcon(builder),
+                            OnFailed = () =>
+                            {
+                                SetDefaultIcon(builder);
+                                onIconSet();
+                            },
                             OnLoaded = (bitmap) =>
                             {
                                 builder.SetLargeIcon(bitmap);

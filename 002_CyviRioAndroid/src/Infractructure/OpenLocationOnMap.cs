@@ -21,9 +21,9 @@ namespace CyviRio.Android.Infractructure
                 return;
             }
 
-            // The coordinates are formatted with the current culture, so a decimal comma would
+            // The coordinates are formatted with the invariant culture, so a decimal comma cannot
             // change the query.
-            string url = $"https://www.google.com/maps/search/?api=1&query={lat},{lng}";
+            string url = System.FormattableString.Invariant($"https://www.google.com/maps/search/?api=1&query={lat},{lng}");
             var mapIntent = new Intent(Intent.ActionView, Uri.Parse(url));
             top.Activity.StartActivity(mapIntent);
         }

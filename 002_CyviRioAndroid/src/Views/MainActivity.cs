@@ -93,9 +93,10 @@ namespace CyviRio.Android.Views
 
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
         {
-            // Every permission result re-runs the check, so the camera request follows a storage
-            // grant.
-            CheckPermissions();
+            // Only a grant re-runs the check, so the camera request follows a storage grant and a
+            // denial is not asked again.
+            if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
+                CheckPermissions();
         }
     }
 }

@@ -21,7 +21,7 @@ namespace CyviRio.Android.Views
         /// The Subscribe token is kept in a field because a weak subscription ends once the token
         /// is collected.
         /// </summary>
-        private object _gobackToken;
+        private MvxSubscriptionToken _gobackToken;
 
         protected override int ActivityLayoutId
         {
@@ -35,12 +35,21 @@ namespace CyviRio.Android.Views
             button.SetImageDrawable(global::Android.Support.V4.Content.ContextCompat.GetDrawable(this, Resource.Drawable.chevron_left));
 
             var messenger = Mvx.Resolve<IMvxMessenger>();
-            // Back navigation from the view model comes as a NavigateBackMessage and is handled
-            // like a back press.
+            // Back navigation from this activity's view model comes as a NavigateBackMessage and is
+            // handled like a back press.
             _gobackToken = messenger.Subscribe<NavigateBackMessage>((sender) =>
             {
-                this.OnBackPressed();
+                if (sender.Sender == ViewModel)
+                {
+                    this.OnBackPressed();
+                }
             }, MvxReference.Weak);
+        }
+
+        protected override void OnDestroy()
+        {
+            _gobackToken.Dispose();
+            base.OnDestroy();
         }
     }
 }

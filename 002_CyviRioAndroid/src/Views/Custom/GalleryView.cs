@@ -19,7 +19,7 @@ namespace CyviRio.Android.Views.Custom
 
             // Back and outside touches do not close it, so closing has to come from the layout or
             // view model.
-            dialog.SetCancelable(false);
+            Cancelable = false;
 
             ViewPager viewPager = (ViewPager)dialog.FindViewById(Resource.Id.gallery_view_pager);
             viewPager.Adapter = new GalleryPagerAdapter { Model = ViewModel.Model };
