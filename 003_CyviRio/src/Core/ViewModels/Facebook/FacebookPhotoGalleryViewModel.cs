@@ -90,6 +90,7 @@ namespace CyviRio.Core.ViewModels.Facebook
             }
             catch (Exception)
             {
+                // A failed download leaves data null, which is reported below.
             }
             if (data == null)
             {
