@@ -225,8 +225,7 @@ namespace Com.Braintreepayments.Api.Internal
 
 			JValue* args = stackalloc JValue [1];
 			args [0] = new JValue (context);
-			AnalyticsDatabase instance = Java.Lang.Object.GetObject<AnalyticsDatabase> (JNIEnv.CallStaticObjectMethod (class_ref, id_getInstance_Landroid_content_Context_, args), JniHandleOwnership.TransferLocalRef);
-			return instance;
+			return Java.Lang.Object.GetObject<AnalyticsDatabase> (JNIEnv.CallStaticObjectMethod (class_ref, id_getInstance_Landroid_content_Context_, args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate GetOnCreate_Landroid_database_sqlite_SQLiteDatabase_Handler ()
