@@ -699,8 +699,7 @@ namespace Com.Veldatra.Simplecropview
 			global::Android.Graphics.Bitmap p0 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Bitmap> (native_square, JniHandleOwnership.DoNotTransfer);
 			// The C# result goes back to Java as a new local reference, which the caller then
 			// owns.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetCircularBitmap (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.GetCircularBitmap (p0));
 		}
 #pragma warning restore 0169
 
