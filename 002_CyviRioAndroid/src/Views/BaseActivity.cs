@@ -88,10 +88,10 @@ namespace CyviRio.Android.Views
             base.OnResume();
             // A flag still set on resume is treated as a failed place picker. It is toasted,
             // reported once to crash logging, and then cleared.
-            if ((Application as CyviRiolication).PlacePickerRequestSent)
+            if ((Application as CyviRioApplication).PlacePickerRequestSent)
             {
                 MvvmCross.Platform.Mvx.Resolve<IDialogService>().Toast("Place picker failure");
-                (Application as CyviRiolication).PlacePickerRequestSent = false;
+                (Application as CyviRioApplication).PlacePickerRequestSent = false;
                 try
                 {
                     Firebase.Crash.FirebaseCrash.Report(new GooglePlacePickerException());

@@ -50,7 +50,7 @@ namespace CyviRio.Android.Views
         }
 
         /// <summary>
-        /// The Application must be a CyviRiolication; its flag marks that the picker is open
+        /// The Application must be a CyviRioApplication; its flag marks that the picker is open
         /// until a result comes back.
         /// </summary>
         public void AddAddress(int requestCode)
@@ -60,7 +60,7 @@ namespace CyviRio.Android.Views
 
             if (checkPlayServices())
             {
-                (Activity.Application as CyviRiolication).PlacePickerRequestSent = true;
+                (Activity.Application as CyviRioApplication).PlacePickerRequestSent = true;
                 StartActivityForResult(builder.Build(Activity), requestCode);
             }
         }
@@ -114,7 +114,7 @@ namespace CyviRio.Android.Views
             // 110 and be ignored.
             if (requestCode > PLACE_PICKER_REQUEST && requestCode <= PLACE_PICKER_REQUEST + 3)
             {
-                (Activity.Application as CyviRiolication).PlacePickerRequestSent = false;
+                (Activity.Application as CyviRioApplication).PlacePickerRequestSent = false;
                 if (resultCode == Result.Ok)
                 {
                     var place = PlacePicker.GetPlace(data, Activity);

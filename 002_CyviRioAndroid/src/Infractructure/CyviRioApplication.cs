@@ -6,7 +6,7 @@ using Firebase.Analytics;
 namespace CyviRio.Android.Infractructure
 {
     [Application(Name = "com.cyvirio.droid.CyviRiolication")]
-    public class CyviRiolication : Application
+    public class CyviRioApplication : Application
     {
         /// <summary>
         /// Stored on Application so all activities share one value for the life of the process.
@@ -19,7 +19,7 @@ namespace CyviRio.Android.Infractructure
         /// Xamarin.Android calls this constructor when wrapping the Java-created application
         /// instance.
         /// </summary>
-        public CyviRiolication(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        public CyviRioApplication(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 
