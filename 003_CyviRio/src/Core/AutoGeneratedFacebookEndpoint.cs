@@ -65,10 +65,10 @@ namespace CyviRio.Core
         }
 
         /// <inheritdoc />
-    public virtual Task<CyviRio.Core.Facebook.FacebookPhotosGraph> GetuserPhotos(string token)
+    public virtual Task<CyviRio.Core.Facebook.FacebookPhotosGraph> GetUserPhotos(string token)
         {
             var arguments = new object [] { token };
-            return (Task<CyviRio.Core.Facebook.FacebookPhotosGraph>) methodImpls["GetuserPhotos"](Client, arguments);
+            return (Task<CyviRio.Core.Facebook.FacebookPhotosGraph>) methodImpls["GetUserPhotos"](Client, arguments);
         }
 
     }

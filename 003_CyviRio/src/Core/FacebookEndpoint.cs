@@ -31,7 +31,7 @@ namespace CyviRio.Core
 
 #region Users  
         [Get("/me/photos?access_token={token}")]
-        Task<FacebookPhotosGraph> GetuserPhotos(String token);
+        Task<FacebookPhotosGraph> GetUserPhotos(String token);
 #endregion
 
 

@@ -82,7 +82,7 @@ namespace CyviRio.Core
 
             try
             {
-                return await facebookEndpoint.GetuserPhotos(token);
+                return await facebookEndpoint.GetUserPhotos(token);
             }
             catch (Exception)
             {

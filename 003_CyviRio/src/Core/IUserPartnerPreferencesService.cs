@@ -9,6 +9,6 @@ namespace CyviRio.Core
     /// </summary>
     public interface IUserPartnerPreferencesService
     {
-        Task<List<MvxViewModel>> GeUserPartnerPreferencesForEdit();
+        Task<List<MvxViewModel>> GetUserPartnerPreferencesForEdit();
     }
 }

@@ -33,14 +33,14 @@ namespace CyviRio.Communication.Service
         /// Pays for a date with a payment nonce. fromCurrentBalance is false, so the stored balance
         /// is not used.
         /// </summary>
-        public async Task<Tuple<bool, string>> PurchaseWithNonce(string result, Guid dateId, decimal amount)
+        public async Task<Tuple<bool, string>> PurchaseWithNonce(string nonce, Guid dateId, decimal amount)
         {
             var transactionApi = RestService.For<TransactionEndpoint>(httpClient);
             try
             {
                 var responseMessage = await transactionApi.Purchase(new PurchaseRequest()
                 {
-                    payment_method_nonce = result,
+                    payment_method_nonce = nonce,
                     AmountUSD = amount,
                     DateId = dateId,
                     fromCurrentBalance = false

@@ -53,7 +53,7 @@ namespace CyviRio.Core.Service
             _machine.Configure(State.VerifyProfile)
                 .OnEntry(() =>
                 {
-                    checkUserProfileCompletness();
+                    checkUserProfileCompleteness();
                     return;
                 })
                 .Permit(Trigger.ProfileNotCompleted, State.ProfileNotCompleted)
@@ -65,7 +65,7 @@ namespace CyviRio.Core.Service
             
         }
 
-        private void checkUserProfileCompletness()
+        private void checkUserProfileCompleteness()
         {
         }
 

@@ -84,7 +84,7 @@ namespace CyviRio.Core.Service
         /// DataProvider.UserPartnerPreferences and then saves, so edits take effect immediately
         /// rather than on a confirm step.
         /// </summary>
-        public async Task<List<MvxViewModel>> GeUserPartnerPreferencesForEdit()
+        public async Task<List<MvxViewModel>> GetUserPartnerPreferencesForEdit()
         {
             // Preferences are downloaded only when none are cached. Every builder below reads
             // UserPartnerPreferences directly, so this has to finish before any of them runs.

@@ -32,8 +32,8 @@ namespace CyviRio.Core.Service
         private int MaxWeightInKg = 300;
         private int MinWeightInKg = 10;
         private int DefaultWeightInKg = 80;
-        private int MaxHeighttInCm = 230;
-        private int MinHeighttInCm = 80;
+        private int MaxHeightInCm = 230;
+        private int MinHeightInCm = 80;
         private int DefaultHeightInCm = 170;
         private ProfileService profileService = new ProfileService();
         
@@ -123,8 +123,8 @@ namespace CyviRio.Core.Service
             {
                 var model = new IntPickerModel
                 {
-                    Max = unitProvider.GetHeightUnit() == HeightUnit.cm ? MaxHeighttInCm : MaxHeighttInCm.CmToInch(),
-                    Min = unitProvider.GetHeightUnit() == HeightUnit.cm ? MinHeighttInCm : MinHeighttInCm.CmToInch(),
+                    Max = unitProvider.GetHeightUnit() == HeightUnit.cm ? MaxHeightInCm : MaxHeightInCm.CmToInch(),
+                    Min = unitProvider.GetHeightUnit() == HeightUnit.cm ? MinHeightInCm : MinHeightInCm.CmToInch(),
                     Title = "Height",
                     Value = unitProvider.GetHeightUnit() == HeightUnit.cm ? DefaultHeightInCm : DefaultHeightInCm.CmToInch(),
                     Unit = unitProvider.GetHeightUnit().AsLabel()
@@ -310,14 +310,14 @@ namespace CyviRio.Core.Service
             if (step == index)
             {
                 AddEnumPicker<Religion>(list, "Religion", UserProfile.Religion,
-                    views => { UserProfile.Religion = views; });
+                    religion => { UserProfile.Religion = religion; });
                 mvxMessenger.Publish(new CreatorProgressMessage(this, index));
                 return list;
             }
             else
             {
                 AddEnumProperty<Religion>(list, "Religion", UserProfile.Religion,
-                    views => { UserProfile.Religion = views; }, editable: false);
+                    religion => { UserProfile.Religion = religion; }, editable: false);
             }
 
             index++;
@@ -394,7 +394,7 @@ namespace CyviRio.Core.Service
             AddEnumProperty<PoliticalViews>(list, "PoliticalViews", UserProfile.PoliticalViews,
                 views => { UserProfile.PoliticalViews = views; });
             AddEnumProperty<Religion>(list, "Religion", UserProfile.Religion,
-                views => { UserProfile.Religion = views; });
+                religion => { UserProfile.Religion = religion; });
             AddEnumProperty<ReligionImportance>(list, "ReligionImportance", UserProfile.ReligionImportance,
                 importance => { UserProfile.ReligionImportance = importance; });
             AddPhone(list);
@@ -506,8 +506,8 @@ namespace CyviRio.Core.Service
         {
             var model = new IntPickerModel
             {
-                Max = unitProvider.GetHeightUnit() == HeightUnit.cm ? MaxHeighttInCm : MaxHeighttInCm.CmToInch(),
-                Min = unitProvider.GetHeightUnit() == HeightUnit.cm ? MinHeighttInCm : MinHeighttInCm.CmToInch(),
+                Max = unitProvider.GetHeightUnit() == HeightUnit.cm ? MaxHeightInCm : MaxHeightInCm.CmToInch(),
+                Min = unitProvider.GetHeightUnit() == HeightUnit.cm ? MinHeightInCm : MinHeightInCm.CmToInch(),
                 Title = "Height",
                 Value = unitProvider.GetHeightUnit() == HeightUnit.cm ?
                      Convert.ToInt32(UserProfile.Height) :

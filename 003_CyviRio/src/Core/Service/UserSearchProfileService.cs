@@ -33,24 +33,24 @@ namespace CyviRio.Core.Service
                 new CalendarPropertyViewModel {Label = "MyFreeTime", Icon = "time"}
             };
 
-            var purposem = new List<TripleStateCheckboxModel>();
+            var purposes = new List<TripleStateCheckboxModel>();
 
             // Each flag maps to state 1 when set and 0 when clear, so TwoStateMode keeps the
             // checkbox out of its third state.
-            purposem.Add(new TripleStateCheckboxModel { IconName = "purpose_dinner", Label = "Lunch", State = (UserSearchProfile.Purpose & DatePurposeF.Lunch) == 0 ? 0 : 1, TwoStateMode =  true});
-            purposem.Add(new TripleStateCheckboxModel { IconName = "purpose_walk", Label = "Walk", State = (UserSearchProfile.Purpose & DatePurposeF.Walk) == 0 ? 0 : 1, TwoStateMode = true });
-            purposem.Add(new TripleStateCheckboxModel { IconName = "purpose_cinema", Label = "Culture", State = (UserSearchProfile.Purpose & DatePurposeF.Cinema) == 0 ? 0 : 1, TwoStateMode = true});
-            purposem.Add(new TripleStateCheckboxModel { IconName = "purpose_sport", Label = "Sport", State = (UserSearchProfile.Purpose & DatePurposeF.Sport) == 0 ? 0 : 1, TwoStateMode = true});
-            purposem.Add(new TripleStateCheckboxModel { IconName = "purpose_sex", Label = "Sex", State = (UserSearchProfile.Purpose & DatePurposeF.Sex) == 0 ? 0 : 1, TwoStateMode = true});
+            purposes.Add(new TripleStateCheckboxModel { IconName = "purpose_dinner", Label = "Lunch", State = (UserSearchProfile.Purpose & DatePurposeF.Lunch) == 0 ? 0 : 1, TwoStateMode =  true});
+            purposes.Add(new TripleStateCheckboxModel { IconName = "purpose_walk", Label = "Walk", State = (UserSearchProfile.Purpose & DatePurposeF.Walk) == 0 ? 0 : 1, TwoStateMode = true });
+            purposes.Add(new TripleStateCheckboxModel { IconName = "purpose_cinema", Label = "Culture", State = (UserSearchProfile.Purpose & DatePurposeF.Cinema) == 0 ? 0 : 1, TwoStateMode = true});
+            purposes.Add(new TripleStateCheckboxModel { IconName = "purpose_sport", Label = "Sport", State = (UserSearchProfile.Purpose & DatePurposeF.Sport) == 0 ? 0 : 1, TwoStateMode = true});
+            purposes.Add(new TripleStateCheckboxModel { IconName = "purpose_sex", Label = "Sex", State = (UserSearchProfile.Purpose & DatePurposeF.Sex) == 0 ? 0 : 1, TwoStateMode = true});
 
             // Extra entry marked IsEmpty; OnChange only reads indices 0 to 4, so this row never
             // affects the saved flags.
-            purposem.Add(new TripleStateCheckboxModel { IconName = "purpose_sex", Label = "Sex", State = 0, IsEmpty = true, TwoStateMode = true });
+            purposes.Add(new TripleStateCheckboxModel { IconName = "purpose_sex", Label = "Sex", State = 0, IsEmpty = true, TwoStateMode = true });
             viewModels.Add(new PreferencePropertyWithIconViewModel
             {
                 Model = new TripleStateListPickerModel
                 {
-                    List = purposem,
+                    List = purposes,
                     Title = "Purpose"
                 },
                 Icon = "purpose",

@@ -11,11 +11,11 @@ namespace CyviRio.Core.Unit
         /// <summary>
         /// Metric is used when no profile is loaded.
         /// </summary>
-        private bool isImperailUnits => DataProvider.UserProfile?.ImperialUnitsSystem ?? false;
+        private bool isImperialUnits => DataProvider.UserProfile?.ImperialUnitsSystem ?? false;
 
         public DistanceUnit GetDistanceUnit()
         {
-            if (!isImperailUnits)
+            if (!isImperialUnits)
             {
                 return DistanceUnit.km;
             }
@@ -29,7 +29,7 @@ namespace CyviRio.Core.Unit
 
         public WeightUnit GetWeightUnit()
         {
-            if (!isImperailUnits)
+            if (!isImperialUnits)
             {
                 return WeightUnit.kg;
             }
@@ -41,7 +41,7 @@ namespace CyviRio.Core.Unit
 
         public HeightUnit GetHeightUnit()
         {
-            if (!isImperailUnits)
+            if (!isImperialUnits)
             {
                 return HeightUnit.cm;
             }

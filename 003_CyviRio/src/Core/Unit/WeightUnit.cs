@@ -13,7 +13,7 @@ namespace CyviRio.Core.Unit
         }
     }
 
-    public static class WeighUnitConverter
+    public static class WeightUnitConverter
     {
         private static double oneLbsInKg = 0.45359237;
 

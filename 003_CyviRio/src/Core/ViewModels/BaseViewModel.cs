@@ -15,12 +15,12 @@ namespace CyviRio.Core.ViewModels
     /// </summary>
     public class BaseViewModel : MvxViewModel
     {
-        protected  IMvxNavigationService ln;
+        protected  IMvxNavigationService navigation;
         protected IMvxMessenger messenger;
         protected IDialogService dialogService;
         public BaseViewModel()
         {
-            ln = Mvx.Resolve<IMvxNavigationService>();
+            navigation = Mvx.Resolve<IMvxNavigationService>();
             messenger = Mvx.Resolve<IMvxMessenger>();
             dialogService = Mvx.Resolve<IDialogService>();
         }

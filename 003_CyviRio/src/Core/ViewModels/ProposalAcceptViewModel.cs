@@ -83,12 +83,12 @@ namespace CyviRio.Core.ViewModels
 
         public string PaymentAdditionalDesc => _wrappedNonce?.PaymentAdditionalDesc;
 
-        private MvxAsyncCommand _choosePaymetnCmd;
+        private MvxAsyncCommand _choosePaymentCmd;
         public ICommand ChoosePaymentCmd
         {
             get
             {
-                _choosePaymetnCmd = _choosePaymetnCmd ?? new MvxAsyncCommand(async () =>
+                _choosePaymentCmd = _choosePaymentCmd ?? new MvxAsyncCommand(async () =>
                 {
                     // The token is cached after the first success, so a retry happens only if the
                     // earlier call failed.
@@ -98,7 +98,7 @@ namespace CyviRio.Core.ViewModels
                     if (braintreeTokenFromApi != null)
                         messenger.Publish(new ChoosePaymentMethodMessage(this, braintreeTokenFromApi));
                 });
-                return _choosePaymetnCmd;
+                return _choosePaymentCmd;
             }
         }
         private MvxAsyncCommand _paymentAcceptedCmd;
@@ -189,13 +189,13 @@ namespace CyviRio.Core.ViewModels
                 // The payment went through, so the accepted screen still follows.
                 dialogService.Alert("Can not get date details", "Error", false, "OK");
                 this.IsBusy = false;
-                ln.Navigate<DateAcceptedViewModel>();
+                navigation.Navigate<DateAcceptedViewModel>();
                 this.Close(this);
             },
             () =>
             {
                 this.IsBusy = false;
-                ln.Navigate<DateAcceptedViewModel>();
+                navigation.Navigate<DateAcceptedViewModel>();
                 this.Close(this);
             });
 
@@ -216,7 +216,7 @@ namespace CyviRio.Core.ViewModels
             var userProfile = DataProvider.UserProfile;
             
 
-            var contactInfo = await ln.Navigate<TextPickerViewModel, BasePickerModel, BasePickerModel>(new TextPickerModel
+            var contactInfo = await navigation.Navigate<TextPickerViewModel, BasePickerModel, BasePickerModel>(new TextPickerModel
             {
                 PickerOptionFlags = PickerOption.LargeBottomButton,
                 Title = "contactExplanationFirstTime",

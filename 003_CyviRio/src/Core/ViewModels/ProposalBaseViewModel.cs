@@ -76,19 +76,19 @@ namespace CyviRio.Core.ViewModels
 		{
 			get
 			{
-				var pp = "";
+				var purposes = "";
 
 				foreach (var flag in Enum.GetValues(MyDate.Purpose.GetType()))
 				{
 					if (Convert.ToInt32(flag) != 0 && MyDate.Purpose.HasFlag((Enum)flag))
 					{
-						pp += String.IsNullOrEmpty(pp)
+						purposes += String.IsNullOrEmpty(purposes)
 							? ((Enum)flag).ToString().Localize()
 							: $", {((Enum)flag).ToString().Localize()}";
 					}
 
 				}
-				return pp;
+				return purposes;
 			}
 		}
 		public string Paying => MyDate.PayForDate;
@@ -127,7 +127,7 @@ namespace CyviRio.Core.ViewModels
 		private void DoDetailsCommand()
 		{
 			if (MyDate.Status != DateStatus.Rejected)
-				ln.Navigate<ProposalDetailsViewModel>();
+				navigation.Navigate<ProposalDetailsViewModel>();
 		}
 
 		protected ProfileService ProfileService = new ProfileService();
@@ -149,17 +149,17 @@ namespace CyviRio.Core.ViewModels
 				ButtonLabel = "Reject"
 			};
 
-			m = await ln.Navigate<SingleChoicePickerViewModel, BasePickerModel, BasePickerModel>(m) as SingleChoicePickerModel;
+			m = await navigation.Navigate<SingleChoicePickerViewModel, BasePickerModel, BasePickerModel>(m) as SingleChoicePickerModel;
 
 			if (m == null || !m.IsFilled()) return;
 
 
 			IsBusy = true;
-			RejectReason rr;
-			// An unparsed option leaves rr at the enum default, which is still sent.
-			Enum.TryParse(m.SelectedOption, out rr);
+			RejectReason reason;
+			// An unparsed option leaves reason at the enum default, which is still sent.
+			Enum.TryParse(m.SelectedOption, out reason);
 
-			ProfileService.RejectDate(MyDate.DateId, rr).Subscribe(o =>
+			ProfileService.RejectDate(MyDate.DateId, reason).Subscribe(o =>
 			{
 				IsBusy = false;
 				Close(this);
@@ -182,7 +182,7 @@ namespace CyviRio.Core.ViewModels
 		{
 			if (MyDate.Status == DateStatus.Proposed)
 			{
-				ln.Navigate<ProposalAcceptViewModel>();
+				navigation.Navigate<ProposalAcceptViewModel>();
 			}
 			else if(MyDate.Status == DateStatus.Completed && Rating < 1)
 			{

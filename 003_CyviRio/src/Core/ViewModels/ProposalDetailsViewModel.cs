@@ -48,7 +48,7 @@ namespace CyviRio.Core.ViewModels
 				OnPictureClick = () =>
 				{
 					// The photo list is read at click time, so it reflects the photos loaded then.
-					ln.Navigate<GalleryViewModel, GalleryModel>(new GalleryModel()
+					navigation.Navigate<GalleryViewModel, GalleryModel>(new GalleryModel()
 					{
 						PhotoUrls = PhotoUrls
 					});
@@ -98,7 +98,7 @@ namespace CyviRio.Core.ViewModels
 					Value =
 						unitProvider.GetWeightUnit() == WeightUnit.kg
 							? Convert.ToInt32(DateProfile.Weight)
-							: WeighUnitConverter.KgToLbs(Convert.ToInt32(DateProfile.Weight)),
+							: WeightUnitConverter.KgToLbs(Convert.ToInt32(DateProfile.Weight)),
 					Unit = unitProvider.GetWeightUnit().AsLabel()
 				},
 				Readonly = true

@@ -148,16 +148,16 @@ namespace CyviRio.Core.ViewModels
 				PickerOptionFlags = PickerOption.LargeBottomButton | PickerOption.ButtonRed
 			};
 
-			m = await ln.Navigate<SingleChoicePickerViewModel, BasePickerModel, BasePickerModel>(m) as SingleChoicePickerModel;
+			m = await navigation.Navigate<SingleChoicePickerViewModel, BasePickerModel, BasePickerModel>(m) as SingleChoicePickerModel;
 
 			if (m == null || !m.IsFilled()) return;
 
 
 			IsBusy = true;
-			ReportReason rr;
-			Enum.TryParse(m.SelectedOption, out rr);
+			ReportReason reason;
+			Enum.TryParse(m.SelectedOption, out reason);
 
-			ProfileService.ReportDate(MyDate.DateId, rr).Subscribe(o =>
+			ProfileService.ReportDate(MyDate.DateId, reason).Subscribe(o =>
 			{
 				IsBusy = false;
 				Close(this);

@@ -173,8 +173,8 @@ namespace CyviRio.Core.ViewModels
         /// </summary>
         private void DoClickCommand()
         {
-            //we use ln to navigate, so that navigation will trackc previous tabs
-            ln.Navigate<UserSearchProfileViewModel>();
+            //we use the navigation service, so that navigation will track previous tabs
+            navigation.Navigate<UserSearchProfileViewModel>();
             messenger.Publish(new NavigateToDifferentSection(this, SelectedTab.Right));
         }
 

@@ -109,7 +109,7 @@ namespace CyviRio.Core.ViewModels.Calendar
         /// Builds 25 rows by 8 columns (200 cells); the first row shows seven days from today, the
         /// first column shows hours such as "09:00".
         /// </summary>
-        private List<CalendarItemViewModel> InitializeEmtpyCalendar()
+        private List<CalendarItemViewModel> InitializeEmptyCalendar()
         {
             var dayNames = CultureInfo.InvariantCulture.DateTimeFormat.AbbreviatedDayNames;
             var weekDays = new List<CalendarItemViewModel>();
@@ -146,13 +146,13 @@ namespace CyviRio.Core.ViewModels.Calendar
         {
             // Converted cells replace the empty cell at their own Index, so each Index must fall
             // in 0 to 199.
-            var arbitraryList = CalendarHelper.ConvertTimeSlotsToItems(today, list);
-            var emtpyCalendar = InitializeEmtpyCalendar();
-            foreach (var a in arbitraryList)
+            var slotItems = CalendarHelper.ConvertTimeSlotsToItems(today, list);
+            var emptyCalendar = InitializeEmptyCalendar();
+            foreach (var a in slotItems)
             {
-                emtpyCalendar[a.Index] = a;
+                emptyCalendar[a.Index] = a;
             }
-            return emtpyCalendar;
+            return emptyCalendar;
         }
 
         private MvxCommand<CalendarItemViewModel> _itemSelectedCommand;

@@ -200,8 +200,8 @@ namespace CyviRio.Core.ViewModels.Main
         /// Tab view models are created here rather than resolved, and UpdateGUI runs once so the
         /// titles match the initial centre tab.
         /// </summary>
-        public MainScreenViewModel(INavigationService navigtionService, IMvxNavigationService mvxNavigationService) {
-            navigationService = navigtionService;
+        public MainScreenViewModel(INavigationService navigationService, IMvxNavigationService mvxNavigationService) {
+            this.navigationService = navigationService;
             this.mvxNavigationService = mvxNavigationService;
             LeftTab = new EditProfileViewModel();
             CenterTab = new SearchViewModel();
@@ -276,13 +276,13 @@ namespace CyviRio.Core.ViewModels.Main
             }
         }
 
-        private MvxCommand _centerCliked;
+        private MvxCommand _centerClicked;
 
         public ICommand CenterClicked
         {
             get
             {
-                _centerCliked = _centerCliked ?? new MvxCommand(() => {
+                _centerClicked = _centerClicked ?? new MvxCommand(() => {
 
                     if (CurrentTab == SelectedTab.Center)
                     {
@@ -292,7 +292,7 @@ namespace CyviRio.Core.ViewModels.Main
                     CurrentTab = SelectedTab.Center;
                     ShowViewModel<SearchViewModel>();
                 });
-                return _centerCliked;
+                return _centerClicked;
             }
         }
 

@@ -31,7 +31,7 @@ namespace CyviRio.Core.ViewModels.Preference
 
         public override async Task Initialize()
         {
-            Items = await new UserPartnerPreferencesService().GeUserPartnerPreferencesForEdit();
+            Items = await new UserPartnerPreferencesService().GetUserPartnerPreferencesForEdit();
 
         }
     }

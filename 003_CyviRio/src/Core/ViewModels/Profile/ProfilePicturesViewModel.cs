@@ -72,7 +72,7 @@ namespace CyviRio.Core.ViewModels.Profile
         private MvxCommand _facebookGalleryCommand;
         public ICommand FacebookGalleryCommand => _facebookGalleryCommand = _facebookGalleryCommand ?? new MvxCommand(() =>
         {
-            ln.Navigate<FacebookPhotoGalleryViewModel>();
+            navigation.Navigate<FacebookPhotoGalleryViewModel>();
         });
     }
 }

@@ -44,7 +44,7 @@ namespace CyviRio.Core.ViewModels.Profile
             {
                 if (!message.IsComplete) return;
                 Mvx.Resolve<IAnalyticService>().ReportWizardCompleted();
-                NavigationToMainHelper.Navigate(ln);
+                NavigationToMainHelper.Navigate(navigation);
                 Close(this);
             });
         }
