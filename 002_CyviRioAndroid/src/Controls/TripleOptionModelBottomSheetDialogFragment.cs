@@ -33,7 +33,7 @@ namespace CyviRio.Android.Controls
 	/// Three-way picker that edits the given model in place and hands it to the callback only on
 	/// save.
 	/// </summary>
-	public class TaripleOptionBottomSheetDialogFragment : BottomSheetDialogFragment
+	public class TripleOptionModelBottomSheetDialogFragment : BottomSheetDialogFragment
 	{
 		string label;
 		TripleOptionRadioPickerModel model;
@@ -45,11 +45,11 @@ namespace CyviRio.Android.Controls
 		/// <summary>
 		/// Used by the system to recreate the fragment; the model and callback are then gone.
 		/// </summary>
-		public TaripleOptionBottomSheetDialogFragment()
+		public TripleOptionModelBottomSheetDialogFragment()
 		{
 		}
 
-		public TaripleOptionBottomSheetDialogFragment(string label, TripleOptionRadioPickerModel model, System.Action<TripleOptionRadioPickerModel> callback)
+		public TripleOptionModelBottomSheetDialogFragment(string label, TripleOptionRadioPickerModel model, System.Action<TripleOptionRadioPickerModel> callback)
 		{
 			this.label = label;
 			this.model = model;
