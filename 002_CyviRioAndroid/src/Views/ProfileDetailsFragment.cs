@@ -23,17 +23,17 @@ namespace CyviRio.Android.Views
             var mvxListView = (MvxListView)root.FindViewById(Resource.Id.menu);
             // Replaces the default adapter so header rows and property rows each get their own
             // template.
-            mvxListView.Adapter = new CustomAdapter4(this.Activity, (IMvxAndroidBindingContext)this.BindingContext);
+            mvxListView.Adapter = new DateProposalDetailsAdapter(this.Activity, (IMvxAndroidBindingContext)this.BindingContext);
             return root;
         }
     }
 
-    public class CustomAdapter4 : MvxAdapter
+    public class DateProposalDetailsAdapter : MvxAdapter
     {
         private const int ProfileOptionItemResource = 2130968716;
         private const int ProfileHeaderResource = 2130968714;
 
-        public CustomAdapter4(Context context, IMvxAndroidBindingContext bindingContext) : base(context, bindingContext)
+        public DateProposalDetailsAdapter(Context context, IMvxAndroidBindingContext bindingContext) : base(context, bindingContext)
         {
         }
 

@@ -28,7 +28,7 @@ namespace CyviRio.Android.Views
             MvxListView mvxListView = view.FindViewById<MvxListView>(Resource.Id.mvxListView);
             // The custom adapter must be set after binding inflation so that mixed row types get
             // their own templates.
-            mvxListView.Adapter = new CustomAdapter2(Activity, (IMvxAndroidBindingContext)BindingContext);
+            mvxListView.Adapter = new UserPartnerSearchPreferenceAdapter(Activity, (IMvxAndroidBindingContext)BindingContext);
 
 			return view;
 		}
@@ -38,9 +38,9 @@ namespace CyviRio.Android.Views
     /// Two row types: property rows use Cell_ProfileItem, and all others use the template set in
     /// the list's layout.
     /// </summary>
-    public class CustomAdapter2 : MvxAdapter
+    public class UserPartnerSearchPreferenceAdapter : MvxAdapter
     {
-        public CustomAdapter2(global::Android.Content.Context context, IMvxAndroidBindingContext bindingContext) : base(context, bindingContext)
+        public UserPartnerSearchPreferenceAdapter(global::Android.Content.Context context, IMvxAndroidBindingContext bindingContext) : base(context, bindingContext)
         {
         }
 

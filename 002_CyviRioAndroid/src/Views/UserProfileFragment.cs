@@ -41,7 +41,7 @@ namespace CyviRio.Android.Views
             var view = base.OnCreateView(inflater, container, savedInstanceState);
 
             MvxListView mvxListView = view.FindViewById<MvxListView>(Resource.Id.mvxListView);
-            mvxListView.Adapter = new CustomAdapter(Activity, (IMvxAndroidBindingContext)BindingContext);
+            mvxListView.Adapter = new UserProfileAdapter(Activity, (IMvxAndroidBindingContext)BindingContext);
 
             return view;
         }
@@ -58,9 +58,9 @@ namespace CyviRio.Android.Views
     /// The profile header shares view type 1 with other non-property rows, but it gets its own
     /// header template.
     /// </summary>
-    public class CustomAdapter : MvxAdapter
+    public class UserProfileAdapter : MvxAdapter
     {
-        public CustomAdapter(global::Android.Content.Context context, IMvxAndroidBindingContext bindingContext) : base(context, bindingContext)
+        public UserProfileAdapter(global::Android.Content.Context context, IMvxAndroidBindingContext bindingContext) : base(context, bindingContext)
         {
         }
 

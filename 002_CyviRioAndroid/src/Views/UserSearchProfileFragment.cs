@@ -33,7 +33,7 @@ namespace CyviRio.Android.Views
 			var view = base.OnCreateView(inflater, container, savedInstanceState);
 
             MvxListView mvxListView = view.FindViewById<MvxListView>(Resource.Id.mvxListView);
-            mvxListView.Adapter = new CustomAdapter3(Activity, (IMvxAndroidBindingContext)BindingContext);
+            mvxListView.Adapter = new UserSearchProfileAdapter(Activity, (IMvxAndroidBindingContext)BindingContext);
 
 			return view;
 		}
@@ -52,9 +52,9 @@ namespace CyviRio.Android.Views
     /// The check for the icon subtype must come before the check for its base type, or icon rows
     /// would get the plain template.
     /// </summary>
-    public class CustomAdapter3 : MvxAdapter
+    public class UserSearchProfileAdapter : MvxAdapter
     {
-        public CustomAdapter3(global::Android.Content.Context context, IMvxAndroidBindingContext bindingContext) : base(context, bindingContext)
+        public UserSearchProfileAdapter(global::Android.Content.Context context, IMvxAndroidBindingContext bindingContext) : base(context, bindingContext)
         {
         }
 
