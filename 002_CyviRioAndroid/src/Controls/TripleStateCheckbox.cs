@@ -45,20 +45,20 @@ namespace CyviRio.Android.Controls
         /// The attribute set is never passed to the base, so XML attributes are ignored and the
         /// fixed style resource applies.
         /// </summary>
-        public TripleStateCheckbox(Context context, bool twoStateMode) : base(context, null, 2131362258)
+        public TripleStateCheckbox(Context context, bool twoStateMode) : base(context, null, Resource.Style.TripleStateCheckbox)
         {
             this.twoStateMode = twoStateMode;
             Init();
         }
 
         public TripleStateCheckbox(Context context, IAttributeSet attrs)
-            : base(context, null, 2131362258)
+            : base(context, null, Resource.Style.TripleStateCheckbox)
         {
             Init();
         }
 
         public TripleStateCheckbox(Context context, IAttributeSet attrs, int defStyleAttr)
-            : base(context, null, 2131362258)
+            : base(context, null, Resource.Style.TripleStateCheckbox)
         {
             Init();
         }
@@ -164,16 +164,16 @@ namespace CyviRio.Android.Controls
             switch (_model.State)
             {
                 case -1:
-                    SetBackground(2130837848, 2130837655);
-                    SetTextColor(new Color(ContextCompat.GetColor(Context, 2131296411)));
+                    SetBackground(Resource.Drawable.tristate_negative, Resource.Drawable.tristate_box_negative);
+                    SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.tristate_text_negative)));
                     break;
                 case 0:
-                    SetBackground(2130837849, 2130837653);
-                    SetTextColor(new Color(ContextCompat.GetColor(Context, 2131296408)));
+                    SetBackground(Resource.Drawable.tristate_unchecked, Resource.Drawable.tristate_box_unchecked);
+                    SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.tristate_text_unchecked)));
                     break;
                 case 1:
-                    SetBackground(2130837850, 2130837654);
-                    SetTextColor(new Color(ContextCompat.GetColor(Context, 2131296405)));
+                    SetBackground(Resource.Drawable.tristate_positive, Resource.Drawable.tristate_box_positive);
+                    SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.tristate_text_positive)));
                     break;
             }
         }
@@ -205,16 +205,16 @@ namespace CyviRio.Android.Controls
             switch (_model.State)
             {
                 case -1:
-                    Background = ContextCompat.GetDrawable(Context, 2130837848);
-                    SetTextColor(new Color(ContextCompat.GetColor(Context, 2131296411)));
+                    Background = ContextCompat.GetDrawable(Context, Resource.Drawable.tristate_negative);
+                    SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.tristate_text_negative)));
                     break;
                 case 0:
-                    Background = ContextCompat.GetDrawable(Context, 2130837849);
-                    SetTextColor(new Color(ContextCompat.GetColor(Context, 2131296408)));
+                    Background = ContextCompat.GetDrawable(Context, Resource.Drawable.tristate_unchecked);
+                    SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.tristate_text_unchecked)));
                     break;
                 case 1:
-                    Background = ContextCompat.GetDrawable(Context, 2130837850);
-                    SetTextColor(new Color(ContextCompat.GetColor(Context, 2131296405)));
+                    Background = ContextCompat.GetDrawable(Context, Resource.Drawable.tristate_positive);
+                    SetTextColor(new Color(ContextCompat.GetColor(Context, Resource.Color.tristate_text_positive)));
                     break;
             }
         }

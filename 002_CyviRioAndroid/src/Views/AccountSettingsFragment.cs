@@ -13,7 +13,7 @@ namespace CyviRio.Android.Views
     public class AccountSettingsFragment : BaseFragment<AccountSettingsViewModel>
     {
         #region BaseFragment Overrides
-        protected override int FragmentLayoutId => 2130968603;
+        protected override int FragmentLayoutId => Resource.Layout.fragment_account_settings;
         #endregion
     }
 }

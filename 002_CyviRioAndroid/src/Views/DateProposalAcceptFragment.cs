@@ -14,7 +14,7 @@ namespace CyviRio.Android.Views
     {
         #region BaseFragment overrides
 
-        protected override int FragmentLayoutId => 2130968642;
+        protected override int FragmentLayoutId => Resource.Layout.fragment_date_proposal_accept;
 
         #endregion
     }

@@ -12,7 +12,7 @@ namespace CyviRio.Android.Views
     {
         #region BaseFragment overrides
 
-        protected override int FragmentLayoutId => 2130968641;  
+        protected override int FragmentLayoutId => Resource.Layout.fragment_date_proposal;  
         public override void OnResume()
         {
             base.OnResume();

@@ -14,7 +14,7 @@ namespace CyviRio.Android.Views
     {
         #region BaseFragment overrides
 
-        protected override int FragmentLayoutId => 2130968669;
+        protected override int FragmentLayoutId => Resource.Layout.fragment_history;
         
         #endregion
     }

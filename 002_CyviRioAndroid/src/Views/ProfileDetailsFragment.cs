@@ -30,8 +30,8 @@ namespace CyviRio.Android.Views
 
     public class DateProposalDetailsAdapter : MvxAdapter
     {
-        private const int ProfileOptionItemResource = 2130968716;
-        private const int ProfileHeaderResource = 2130968714;
+        private const int ProfileOptionItemResource = Resource.Layout.cell_profile_option_item;
+        private const int ProfileHeaderResource = Resource.Layout.cell_profile_header;
 
         public DateProposalDetailsAdapter(Context context, IMvxAndroidBindingContext bindingContext) : base(context, bindingContext)
         {
