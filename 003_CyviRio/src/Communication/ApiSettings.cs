@@ -3,9 +3,9 @@ using System;
 namespace CyviRio.Communication
 {
 	/// <summary>
-	/// ApiVersion must match the "2.0.0" literal sent by AuthenticatedHttpClientHandler, which does
-	/// not read this constant. The backend and graph addresses can be pointed elsewhere, e.g. at this
-	/// machine, by the CYVIRIO_API_URL and CYVIRIO_FACEBOOK_API_URL environment variables.
+	/// AuthenticatedHttpClientHandler sends ApiVersion with every request. The backend and graph
+	/// addresses can be pointed elsewhere, e.g. at this machine, by the CYVIRIO_API_URL and
+	/// CYVIRIO_FACEBOOK_API_URL environment variables.
 	/// </summary>
 	public class ApiSettings
 	{

@@ -15,7 +15,6 @@ namespace CyviRio.Core
         /// </summary>
         public static T ConvertTo<T>(this object value) where T : struct, IConvertible
         {
-            var type = value.GetType();
             return (T)Enum.Parse(typeof(T), value.ToString());
         }
 

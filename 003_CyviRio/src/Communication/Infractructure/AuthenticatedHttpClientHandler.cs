@@ -31,40 +31,38 @@ namespace CyviRio.Communication.Infractructure
         // Fetched on every request, so a token stored after the client was created still applies.
         var token = await getToken().ConfigureAwait(false);
         request.Headers.Add("X-ZUMO-AUTH", token);
-        // This literal must stay equal to ApiSettings.ApiVersion.
-        request.Headers.Add("ZUMO-API-VERSION", "2.0.0");
-        var req = request;
+        request.Headers.Add("ZUMO-API-VERSION", ApiSettings.ApiVersion);
         // One id shared by the request and response log blocks, so the two can be paired in the
         // output.
         var id = Guid.NewGuid().ToString();
         var msg = $"[{id} -   Request]";
 
         Log($"{msg}========Start==========");
-        Log($"{msg} {req.Method} {req.RequestUri.PathAndQuery} {req.RequestUri.Scheme}/{req.Version}");
-        Log($"{msg} Host: {req.RequestUri.Scheme}://{req.RequestUri.Host}");
+        Log($"{msg} {request.Method} {request.RequestUri.PathAndQuery} {request.RequestUri.Scheme}/{request.Version}");
+        Log($"{msg} Host: {request.RequestUri.Scheme}://{request.RequestUri.Host}");
 
-        foreach (var header in req.Headers)
+        foreach (var header in request.Headers)
         {
             // The auth token is masked as "***". All other headers are logged as they are.
             var headerValue = header.Key == "X-ZUMO-AUTH" ? "***" : String.Join(", ", header.Value);
             Log($"{msg} {header.Key}: {headerValue}");
         }
 
-        if(req.Content != null)
+        if(request.Content != null)
         {
-            foreach(var header in req.Content.Headers)
+            foreach(var header in request.Content.Headers)
             {
                 Log($"{msg} {header.Key}: {String.Join(", ", header.Value)}");
             }
 
-            if((req.Content is StringContent) || IsTextBasedContentType(req.Headers) || IsTextBasedContentType(req.Content.Headers))
+            if((request.Content is StringContent) || IsTextBasedContentType(request.Headers) || IsTextBasedContentType(request.Content.Headers))
             {
-                var content = await req.Content.ReadAsStringAsync();
+                var content = await request.Content.ReadAsStringAsync();
 
                 Log($"{msg} Content:");
                 // Logs at most the first 255 characters, and appends "..." even when the body is
                 // shorter.
-                Log($"{msg} {string.Join("", content.Cast<char>().Take(255))}...");
+                Log($"{msg} {string.Join("", content.Take(255))}...");
             }
         }
 
@@ -79,31 +77,29 @@ namespace CyviRio.Communication.Infractructure
         msg = $"[{id} - Response]";
         Log($"{msg}=========Start=========");
 
-        var resp = response;
+        Log($"{msg} {request.RequestUri.Scheme.ToUpper()}/{response.Version} {(int)response.StatusCode} {response.ReasonPhrase}");
 
-        Log($"{msg} {req.RequestUri.Scheme.ToUpper()}/{resp.Version} {(int)resp.StatusCode} {resp.ReasonPhrase}");
-
-        foreach (var header in resp.Headers)
+        foreach (var header in response.Headers)
         {
             Log($"{msg} {header.Key}: {String.Join(", ", header.Value)}");
         }
 
-        if(resp.Content != null)
+        if(response.Content != null)
         {
-            foreach(var header in resp.Content.Headers)
+            foreach(var header in response.Content.Headers)
             {
                 Log($"{msg} {header.Key}: {String.Join(", ", header.Value)}");
             }
 
-            if((resp.Content is StringContent) || IsTextBasedContentType(resp.Headers) || IsTextBasedContentType(resp.Content.Headers))
+            if((response.Content is StringContent) || IsTextBasedContentType(response.Headers) || IsTextBasedContentType(response.Content.Headers))
             {
                 start = DateTime.Now;
-                var content = await resp.Content.ReadAsStringAsync();
+                var content = await response.Content.ReadAsStringAsync();
                 stop = DateTime.Now;
 
                 Log($"{msg} Content:");
                 // Same 255-character cut as for the request body.
-                Log($"{msg} {string.Join("", content.Cast<char>().Take(255))}...");
+                Log($"{msg} {string.Join("", content.Take(255))}...");
 
                 Log($"{msg} Duration: {stop - start}");
             }

@@ -54,7 +54,6 @@ namespace CyviRio.Core.Service
                 .OnEntry(() =>
                 {
                     checkUserProfileCompleteness();
-                    return;
                 })
                 .Permit(Trigger.ProfileNotCompleted, State.ProfileNotCompleted)
                 .Permit(Trigger.ProfileCompleted, State.ProfileCompleted);

@@ -89,7 +89,7 @@ namespace CyviRio.Core.Service
                 {
                     // Reset to no flags before rebuilding from indices 0 to 2, which match the Me,
                     // FiftyFifty, You order above.
-                    UserSearchProfile.PayForDate = 0;
+                    UserSearchProfile.PayForDate = PayForDateF.None;
 
                     if (model.List[0].State == 1) UserSearchProfile.PayForDate |= PayForDateF.Me;
                     if (model.List[1].State == 1) UserSearchProfile.PayForDate |= PayForDateF.FiftyFifty;
