@@ -52,7 +52,6 @@ namespace CyviRio.Core
     public virtual Task<CyviRio.Core.Facebook.FacebookPhotosGraph> GetAlbumPhotos(string token, string id)
         {
             var arguments = new object [] { token, id };
-            // The id is passed, though the route does not use it.
             return (Task<CyviRio.Core.Facebook.FacebookPhotosGraph>) methodImpls["GetAlbumPhotos"](Client, arguments);
         }
 
