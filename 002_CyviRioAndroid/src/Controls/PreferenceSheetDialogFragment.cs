@@ -39,7 +39,7 @@ namespace CyviRio.Android.Controls
 
             LinearLayout parent = dialog.FindViewById<LinearLayout>(Resource.Id.parent);
 
-            int variable = 0;
+            int itemsAdded = 0;
 
             LinearLayout.LayoutParams containerLayoutParams = null;
             LinearLayout.LayoutParams itemLayoutParams = null;
@@ -126,18 +126,18 @@ namespace CyviRio.Android.Controls
 
                 // With exactly 4 items the first 2 go in the first row; otherwise the first 3 do,
                 // and all later items go into layout5.
-                variable++;
+                itemsAdded++;
 
                 if (ViewModel.Items.Count == 4)
                 {
-                    if (variable == 2)
+                    if (itemsAdded == 2)
                     {
                         layout2 = dialog.FindViewById<LinearLayout>(Resource.Id.layout5);
                     }
                 }
                 else
                 {
-                    if (variable == 3)
+                    if (itemsAdded == 3)
                     {
                         layout2 = dialog.FindViewById<LinearLayout>(Resource.Id.layout5);
                     }
